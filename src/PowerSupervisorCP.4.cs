@@ -240,7 +240,7 @@ namespace PowerControlPanel
 		return encoding.GetBytes(str);
 	}
 
-	public string ByteArrayToString(byte[] input)
+	public static string ByteArrayToString(byte[] input)
 	{
 		System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
 		string output = encoding.GetString(input);

@@ -2,7 +2,7 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using PwrControlPanel;
+using PowerControlPanel;
 
 
 namespace PowerControlPanel
@@ -43,7 +43,7 @@ namespace PowerControlPanel
 
             string s;
             // PAGE selects the rail that the following OPERATION or status write acts on.
-            PMBusWriteByte(PMBus_Regs.PMBUS_PAGE, (byte)railNumber, out s);
+            PMBusWriteByte(PMBus_Const.PMBUS_CMD_PAGE, (byte)railNumber, out s);
 
             // send gui command to through pmbus to device
             switch (b.Text)
@@ -53,33 +53,33 @@ namespace PowerControlPanel
                 case "Clear":
                     // PMBus status bits are cleared by writing 1 to them, so 0xff clears every bit
                     // in the register.
-                    PMBusWriteByte(PMBus_Regs.PMBUS_STATUS_VOUT, 0xff, out s);
-                    PMBusWriteByte(PMBus_Regs.PMBUS_STATUS_IOUT, 0xff, out s);
+                    PMBusWriteByte(PMBus_Const.PMBUS_CMD_STATUS_VOUT, 0xff, out s);
+                    PMBusWriteByte(PMBus_Const.PMBUS_CMD_STATUS_IOUT, 0xff, out s);
                     break;
                 case "On":
                     // OPERATION values: 0x80 turns the rail on at nominal output, 0x40 is a soft
                     // off, and 0x00 is an immediate off. 0x94 and 0xA4 keep the rail on with
                     // margin low or margin high selected (bits 5..4 = 01 or 10) and margin faults
                     // ignored (bits 3..2 = 01).
-                    PMBusWriteByte(PMBus_Regs.PMBUS_OPERATION, 0x80, out s);
+                    PMBusWriteByte(PMBus_Const.PMBUS_CMD_OPERATION, 0x80, out s);
                     break;
                 case "Soft":
-                    PMBusWriteByte(PMBus_Regs.PMBUS_OPERATION, 0x40, out s);
+                    PMBusWriteByte(PMBus_Const.PMBUS_CMD_OPERATION, 0x40, out s);
                     break;
                 case "Immed":
-                    PMBusWriteByte(PMBus_Regs.PMBUS_OPERATION, 0x00, out s);
+                    PMBusWriteByte(PMBus_Const.PMBUS_CMD_OPERATION, 0x00, out s);
                     break;
                 case "Low":
-                    PMBusWriteByte(PMBus_Regs.PMBUS_OPERATION, 0x94, out s);
+                    PMBusWriteByte(PMBus_Const.PMBUS_CMD_OPERATION, 0x94, out s);
                     break;
                 case "High":
-                    PMBusWriteByte(PMBus_Regs.PMBUS_OPERATION, 0xA4, out s);
+                    PMBusWriteByte(PMBus_Const.PMBUS_CMD_OPERATION, 0xA4, out s);
                     break;
             }
 
             // PAGE is put back to 0, so the next command does not land on this rail or on all
             // pages.
-            PMBusWriteByte(PMBus_Regs.PMBUS_PAGE, 0x00, out s);
+            PMBusWriteByte(PMBus_Const.PMBUS_CMD_PAGE, 0x00, out s);
         }
 
         private void m_nudGlitchFilter_ValueChanged(object sender, System.EventArgs e)
@@ -192,20 +192,20 @@ namespace PowerControlPanel
                 {
                     // The reads below are paged, so they go to whichever rail PAGE selects. PAGE
                     // is therefore written first on every pass.
-                    PMBusWriteByte(PMBus_Regs.PMBUS_PAGE, (byte)i, out s);
+                    PMBusWriteByte(PMBus_Const.PMBUS_CMD_PAGE, (byte)i, out s);
 
-                    PMBusReadWord(PMBus_Regs.PMBUS_READ_VOUT, ref wordData, out s);
+                    PMBusReadWord(PMBus_Const.PMBUS_CMD_READ_VOUT, ref wordData, out s);
                     // In PMBus LINEAR16 the word is an unsigned mantissa scaled by 2^exponent,
                     // with the exponent taken from VOUT_MODE. Example: 0x1333 (4915) with exponent
                     // -12 gives 4915 / 4096, about 1.200.
                     m_txtReadVout[i].Text = Linear16ToFloat(wordData, Vout_Exp[i]).ToString("F3");
 
-                    PMBusReadWord(PMBus_Regs.PMBUS_READ_IOUT, ref wordData, out s);
+                    PMBusReadWord(PMBus_Const.PMBUS_CMD_READ_IOUT, ref wordData, out s);
                     // READ_IOUT is in LINEAR11 and carries its own exponent in its top five bits,
                     // so no per-rail exponent is passed.
                     m_txtReadIout[i].Text = Linear11ToFloat(wordData).ToString("F3");
 
-                    PMBusReadByte(PMBus_Regs.PMBUS_STATUS_VOUT, ref byteData, out s);
+                    PMBusReadByte(PMBus_Const.PMBUS_CMD_STATUS_VOUT, ref byteData, out s);
                     m_txtVoutStatus[i].Text = "0x" + byteData.ToString("X2");
                     // Bits 7 and 4 of STATUS_VOUT are the overvoltage and undervoltage faults and
                     // turn the box red. Bits 6 and 5 are the matching warnings and turn it yellow.
@@ -215,7 +215,7 @@ namespace PowerControlPanel
                     else if ((byteData & 0x60) != 0) m_txtVoutStatus[i].BackColor = System.Drawing.Color.Yellow;
                     else m_txtVoutStatus[i].BackColor = DefaultColor;
 
-                    PMBusReadByte(PMBus_Regs.PMBUS_STATUS_IOUT, ref byteData, out s);
+                    PMBusReadByte(PMBus_Const.PMBUS_CMD_STATUS_IOUT, ref byteData, out s);
                     m_txtIoutStatus[i].Text = "0x" + byteData.ToString("X2");
                     // In STATUS_IOUT, bits 7 and 4 are the overcurrent and undercurrent faults,
                     // and bit 5 is the overcurrent warning.
@@ -238,9 +238,9 @@ namespace PowerControlPanel
                 }
                 // PAGE goes back to 0, so STATUS_WORD is read with page 0 selected and the device
                 // is not left on the last rail polled.
-                PMBusWriteByte(PMBus_Regs.PMBUS_PAGE, 0x00, out s);
+                PMBusWriteByte(PMBus_Const.PMBUS_CMD_PAGE, 0x00, out s);
 
-                PMBusReadWord(PMBus_Regs.PMBUS_STATUS_WORD, ref wordData, out s);
+                PMBusReadWord(PMBus_Const.PMBUS_CMD_STATUS_WORD, ref wordData, out s);
                 m_txtStatusWord.Text = "0x" + wordData.ToString("X4");
             }
             catch
@@ -262,9 +262,9 @@ namespace PowerControlPanel
                 string s;
                 // VOUT_MODE is paged, so each rail has to be selected before its exponent is read.
                 // PAGE is left on the last rail, and the timer sets it again before each read.
-                PMBusWriteByte(PMBus_Regs.PMBUS_PAGE, (byte)rail, out s);
+                PMBusWriteByte(PMBus_Const.PMBUS_CMD_PAGE, (byte)rail, out s);
 
-                PMBusReadByte(PMBus_Regs.PMBUS_VOUT_MODE, ref newExp, out s);
+                PMBusReadByte(PMBus_Const.PMBUS_CMD_VOUT_MODE, ref newExp, out s);
                 // VOUT_MODE keeps a 5-bit two's-complement exponent in bits 4..0. When bit 4 is
                 // set, OR-ing in 0xE0 sign-extends it to a full byte, so the sbyte cast comes out
                 // negative. Example: 0x14 becomes 0xF4, which is -12.
@@ -355,7 +355,7 @@ namespace PowerControlPanel
             string errMessage;
             // STORE_DEFAULT_ALL is a send-byte command with no data. The device copies its
             // operating values into its stored defaults.
-            PMBusSendByte(PMBus_Regs.PMBUS_STORE_DEFAULT_ALL, out errMessage);
+            PMBusSendByte(PMBus_Const.PMBUS_CMD_STORE_DEFAULT_ALL, out errMessage);
         }
 
         private void m_btnClearFlash_Click(object sender, System.EventArgs e)
@@ -363,14 +363,14 @@ namespace PowerControlPanel
             string errMessage;
             // RESTORE_DEFAULT_ALL has the device reload its operating values from the stored
             // defaults.
-            PMBusSendByte(PMBus_Regs.PMBUS_RESTORE_DEFAULT_ALL, out errMessage);
+            PMBusSendByte(PMBus_Const.PMBUS_CMD_RESTORE_DEFAULT_ALL, out errMessage);
         }
 
         private void m_btnStatusClearAll_Click(object sender, System.EventArgs e)
         {
             string errMessage;
             // CLEAR_FAULTS is a send-byte command that clears the device's fault status bits.
-            PMBusSendByte(PMBus_Regs.PMBUS_CLEAR_FAULTS, out errMessage);
+            PMBusSendByte(PMBus_Const.PMBUS_CMD_CLEAR_FAULTS, out errMessage);
         }
 
         private void m_btnReseq_Click(object sender, System.EventArgs e)
@@ -429,7 +429,7 @@ namespace PowerControlPanel
         {
             string errMessage;
             // Writing 0xff clears every set bit in STATUS_INPUT.
-            PMBusWriteByte(PMBus_Regs.PMBUS_STATUS_INPUT, 0xff, out errMessage);
+            PMBusWriteByte(PMBus_Const.PMBUS_CMD_STATUS_INPUT, 0xff, out errMessage);
         }
 
         private void m_ntbOnOffConfig_TextChanged(object sender, System.EventArgs e)
@@ -928,17 +928,17 @@ namespace PowerControlPanel
             string errMessage;
 
             string newData = "";
-            PMBusReadString(PMBus_Regs.PMBUS_MFR_ID, ref newData, out errMessage);
+            PMBusReadString(PMBus_Const.PMBUS_CMD_MFR_ID, ref newData, out errMessage);
             m_lblMfrIdString.Text = newData;
-            PMBusReadString(PMBus_Regs.PMBUS_MFR_MODEL, ref newData, out errMessage);
+            PMBusReadString(PMBus_Const.PMBUS_CMD_MFR_MODEL, ref newData, out errMessage);
             m_lblMfrModelString.Text = newData;
-            PMBusReadString(PMBus_Regs.PMBUS_MFR_REVISION, ref newData, out errMessage);
+            PMBusReadString(PMBus_Const.PMBUS_CMD_MFR_REVISION, ref newData, out errMessage);
             m_lblMfrRevisionString.Text = newData;
-            PMBusReadString(PMBus_Regs.PMBUS_MFR_LOCATION, ref newData, out errMessage);
+            PMBusReadString(PMBus_Const.PMBUS_CMD_MFR_LOCATION, ref newData, out errMessage);
             m_lblMfrLocationString.Text = newData;
-            PMBusReadString(PMBus_Regs.PMBUS_MFR_DATE, ref newData, out errMessage);
+            PMBusReadString(PMBus_Const.PMBUS_CMD_MFR_DATE, ref newData, out errMessage);
             m_lblMfrDateString.Text = newData;
-            PMBusReadString(PMBus_Regs.PMBUS_MFR_SERIAL, ref newData, out errMessage);
+            PMBusReadString(PMBus_Const.PMBUS_CMD_MFR_SERIAL, ref newData, out errMessage);
             m_lblMfrSerialString.Text = newData;
         }
 
