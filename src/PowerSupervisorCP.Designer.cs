@@ -1592,6 +1592,7 @@ namespace PowerControlPanel
             m_nudTsysStable.Size = new Size(62, 20);
             m_nudTsysStable.TabIndex = 34;
             m_nudTsysStable.Tag = "0";
+            m_nudTsysStable.ValueChanged += new System.EventHandler(m_nudTimeParam_ValueChanged);
             // 
             // label33
             // 
@@ -1612,6 +1613,7 @@ namespace PowerControlPanel
             m_nudTreseqDelay.Size = new Size(62, 20);
             m_nudTreseqDelay.TabIndex = 32;
             m_nudTreseqDelay.Tag = "0";
+            m_nudTreseqDelay.ValueChanged += new System.EventHandler(m_nudTimeParam_ValueChanged);
             // 
             // label35
             // 

@@ -51,6 +51,26 @@ namespace PowerControlPanel.Tests
             return (T)typeof(PowerSupervisorCP).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(m_form);
         }
 
+        /// <summary>Raises the control's Click event, as a click on it does.</summary>
+        private void Click(string name)
+        {
+            Control control = Get<Control>(name);
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        private string Output
+        {
+            get { return Get<TextBox>("m_txtOutput").Text; }
+        }
+
+        private void Connect()
+        {
+            Click("m_btnConnect");
+            Assert.Equal("Connected", Get<Label>("m_lblConnect").Text);
+        }
+
+        private static readonly System.Drawing.Color ChangeColor = System.Drawing.Color.FromArgb(192, 255, 192);
+
         [Fact]
         public void StartShowsTheTabsAndThirteenRailRows()
         {
@@ -61,6 +81,34 @@ namespace PowerControlPanel.Tests
             Label[] rails = Get<Label[]>("m_lblConfigRailLabels");
             Assert.All(rails, l => Assert.True(l.Visible));
             Assert.Equal("Rail13", rails[12].Text);
+        }
+
+        [Fact]
+        public void ResequenceTimingsAreStagedWrittenAndReadBack()
+        {
+            Connect();
+            NumericUpDown delay = Get<NumericUpDown>("m_nudTreseqDelay");
+            NumericUpDown stable = Get<NumericUpDown>("m_nudTsysStable");
+            delay.Value = 500;
+            stable.Value = 1000;
+            Assert.Equal(ChangeColor, delay.BackColor);
+            Assert.Equal(ChangeColor, stable.BackColor);
+            Click("m_btnRegsToDevice");
+            Assert.Contains("Write All Successful", Output);
+            Assert.NotEqual(ChangeColor, delay.BackColor);
+
+            m_form.Dispose();
+            m_form = NewForm();
+            Click("m_btnRegsFromDevice");
+            Assert.Contains("Read All Successful", Output);
+            delay = Get<NumericUpDown>("m_nudTreseqDelay");
+            stable = Get<NumericUpDown>("m_nudTsysStable");
+            Assert.Equal(500m, delay.Value);
+            Assert.Equal(1000m, stable.Value);
+            delay.Value = 510;
+            Assert.Equal(ChangeColor, delay.BackColor);
+            delay.Value = 500;
+            Assert.NotEqual(ChangeColor, delay.BackColor);
         }
     }
 }
