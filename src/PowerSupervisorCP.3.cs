@@ -429,7 +429,7 @@ namespace PowerControlPanel
 
                 // VOUT_MODE is written before any Linear16 word of the rail, so the device decodes
                 // the words that follow with the new exponent.
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0x20, (byte)Vout_Exp[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(0x20, PMBus_regs.pbrVoutMode[i], out osErrorReason)))
                     break;
 
                 if (!SUCCEEDED(rslt = PMBusWriteWord(0x21, PMBus_regs.pbrVoutCommand[i], out osErrorReason)))

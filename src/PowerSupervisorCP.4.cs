@@ -273,10 +273,10 @@ namespace PowerControlPanel
 		Mantissa >>= 6;
 		Mantissa += 0x200; // 0000 0010 0000 0000 
 
-		//L11 is signed. 
+		//L11 is signed: a negative value takes the two's complement of its mantissa
 		if (floatvar < 0)
 		{
-			Mantissa += 0xFC00;// 1111 1100 0000 0000;
+			Mantissa = (UInt16)(-Mantissa);
 		}
 
 		//all zeroes for floats correspond to exponent of 127
@@ -290,7 +290,7 @@ namespace PowerControlPanel
 		while (Exponent < -16)
 		{
 			Exponent++;
-			Mantissa >>= 1;
+			Mantissa = (UInt16)((short)Mantissa >> 1); // arithmetic shift keeps the sign
 		}
 
 		//constuct return value
@@ -310,13 +310,13 @@ namespace PowerControlPanel
 		byte Sign;
 		byte ExpSign;
 				
-		// Bit 15 (exponent sign) chooses divide or multiply, and bit 10 carries the value sign,
-		// the same bit FloatToLinear11 sets for negative input. For 0xBA00: exponent field 7, (7 ^
-		// 0xF) + 1 = 9, mantissa 512, so 512 / 2^9 = 1.0.
+		// Bit 15 (exponent sign) chooses divide or multiply, and bit 10 is the sign of the 11-bit
+		// two's-complement mantissa, whose magnitude is taken here. For 0xBA00: exponent field 7,
+		// (7 ^ 0xF) + 1 = 9, mantissa 512, so 512 / 2^9 = 1.0; 0xBE00 gives -512 / 2^9 = -1.0.
 		Sign = ((linear11 & 0x8000) != 0)?(byte)1:(byte)0;
 		Exponent = (UInt16)((linear11 & 0x7800) >> 11);
 		ExpSign =  ((linear11 & 0x0400) !=0 )?(byte)1:(byte)0;;
-		Mantissa = (UInt16)(linear11 & 0x03FF);
+		Mantissa = (UInt16)((ExpSign != 0) ? 0x800 - (linear11 & 0x07FF) : linear11 & 0x03FF);
 				
 		ReturnValue = Mantissa;
 		if (Sign != 0) 

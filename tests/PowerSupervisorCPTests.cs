@@ -241,6 +241,7 @@ namespace PowerControlPanel.Tests
             Seed(1, 0x20, 0x13);
             Seed(1, 0x21, 0x00, 0x20);
             Seed(1, 0x46, 0x80, 0xC2);
+            Seed(1, 0x39, 0x00, 0xBD);
             Seed(1, 0xE5, 0x03, 0x00);
             Seed(1, 0xEB, 0x02);
             Seed(0xFF, 0xE4, 0x10);
@@ -250,6 +251,7 @@ namespace PowerControlPanel.Tests
             Assert.Equal(3.0m, Volts("m_nudVNom", 0));
             Assert.Equal(1.0m, Volts("m_nudVNom", 1));
             Assert.Equal(2.5m, Volts("m_nudOCFault", 1));
+            Assert.Equal(-1.5m, Volts("m_nudIoutCalOffset", 1));
             Assert.Equal(10m, Field<NumericUpDown>("m_nudTonDelay", 0).Value);
             Assert.Equal("0003", Field<NumericTextBox>("m_ntbSeqRailPrereq", 1).Text);
             Assert.Equal("1,2", Get<ToolTip>("toolTip").GetToolTip(Field<NumericTextBox>("m_ntbSeqRailPrereq", 1)));
@@ -268,6 +270,7 @@ namespace PowerControlPanel.Tests
             Field<NumericUpDown>("m_nudVNom", 0).Value = 3.3m;
             Field<NumericUpDown>("m_nudVNom", 1).Value = 1.2m;
             Field<NumericTextBox>("m_ntbFaultSlaveRails", 1).Text = "0005";
+            Field<NumericUpDown>("m_nudIoutCalOffset", 0).Value = -1.5m;
             Click("m_btnRegsToDevice");
             Assert.EndsWith("Write All Successful" + Environment.NewLine, Output);
             Assert.Equal(SystemColors.Window, Field<NumericUpDown>("m_nudVNom", 0).BackColor);
@@ -275,8 +278,9 @@ namespace PowerControlPanel.Tests
             Restart();
             Click("m_btnRegsFromDevice");
             PMBus_Regs regs = Get<PMBus_Regs>("PMBus_regs");
-            Assert.Equal(-12, (sbyte)regs.pbrVoutMode[0]);
-            Assert.Equal(-13, (sbyte)regs.pbrVoutMode[1]);
+            Assert.Equal(0x14, regs.pbrVoutMode[0]);
+            Assert.Equal(0x13, regs.pbrVoutMode[1]);
+            Assert.Equal(0xBD00, regs.pbrIoutCalOffset[0]);
             Assert.Equal(3.3m, Volts("m_nudVNom", 0));
             Assert.Equal(1.2m, Volts("m_nudVNom", 1));
             Assert.Equal("0005", Field<NumericTextBox>("m_ntbFaultSlaveRails", 1).Text);
@@ -571,6 +575,7 @@ namespace PowerControlPanel.Tests
             Assert.Equal((ushort)0xBA00, Call("FloatToLinear11", 1f));
             Assert.Equal((ushort)0xC280, Call("FloatToLinear11", 2.5f));
             Assert.Equal(-1f, Call("Linear11ToFloat", Call("FloatToLinear11", -1f)));
+            Assert.Equal(-0.001f, (float)Call("Linear11ToFloat", Call("FloatToLinear11", -0.001f)), 4);
             Assert.Equal(1600f, Call("Linear11ToFloat", Call("FloatToLinear11", 1600f)));
 
             Assert.Equal((ushort)0, Call("FloatToLinear16", 0f, (sbyte)-12));
