@@ -58,10 +58,15 @@ namespace PowerControlPanel
                 else if (allowSpace && e.KeyChar == (char)Keys.Space)
                 {
                 }
+                //Check for Ctrl+C, Ctrl+V, Ctrl+X and Ctrl+Z (copy, paste, cut and undo)
+                else if ("\x03\x16\x18\x1A".IndexOf(e.KeyChar) >= 0)
+                {
+                }
                 else
                 {
                     // Marking the key handled drops it. Only hex digits, the culture's separators
-                    // and negative sign, backspace and, when allowed, space get through.
+                    // and negative sign, backspace, the copy, paste, cut and undo keys and, when
+                    // allowed, space get through.
                     e.Handled = true;
                 }
             }

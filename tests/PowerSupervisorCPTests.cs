@@ -319,11 +319,13 @@ namespace PowerControlPanel.Tests
             Assert.Equal(0x20, staged.pbrIoutOcFaultReseqCfg[5]);
 
             NumericTextBox hex = Field<NumericTextBox>("m_ntbSeqRailPrereq", 0);
-            KeyPressEventArgs letter = new KeyPressEventArgs('a'), other = new KeyPressEventArgs('g');
+            KeyPressEventArgs letter = new KeyPressEventArgs('a'), other = new KeyPressEventArgs('g'), paste = new KeyPressEventArgs('\x16');
             Raise(hex, "OnKeyPress", letter);
             Raise(hex, "OnKeyPress", other);
+            Raise(hex, "OnKeyPress", paste);
             Assert.Equal('A', letter.KeyChar);
             Assert.False(letter.Handled);
+            Assert.False(paste.Handled);
             Assert.True(other.Handled);
 
             Click("m_btnUndo2");
