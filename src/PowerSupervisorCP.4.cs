@@ -903,7 +903,8 @@ namespace PowerControlPanel
 	private void m_btnSeqCtl_Click(object sender, System.EventArgs e)
 	{
 		string strError;
-		PMBusWriteByte(240, (byte)m_ntbSeqCtlReg.IntValue, out strError);
+		if (!SUCCEEDED(PMBusWriteByte(240, (byte)m_ntbSeqCtlReg.IntValue, out strError)))
+			TextOut(strError);
 	}
 	#endregion
 	}

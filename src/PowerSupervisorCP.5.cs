@@ -330,16 +330,17 @@ namespace PowerControlPanel
 
         private void saveConfigFileToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            this.m_ofdOpen.Filter = "Supervisor Config|*.xml";
+            this.m_sfdSave.Filter = "Supervisor Config|*.xml";
             this.m_sfdSave.FileName = "Supervisor.xml";
             if (m_sfdSave.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // FileMode.Create overwrites an existing file of the same name.
-                System.IO.Stream save_filestream = new System.IO.FileStream(m_sfdSave.FileName, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
-                // The edited GUI copy is saved rather than the baseline, so pending edits go into
-                // the file even if they were never written to the device.
-                PMBus_Regs.PMBus_Regs_Serializer.Serialize(save_filestream, (PMBus_Regs)PMBus_regs_GUI);
-                save_filestream.Close();
+                using (System.IO.Stream save_filestream = new System.IO.FileStream(m_sfdSave.FileName, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None))
+                {
+                    // The edited GUI copy is saved rather than the baseline, so pending edits go into
+                    // the file even if they were never written to the device.
+                    PMBus_Regs.PMBus_Regs_Serializer.Serialize(save_filestream, (PMBus_Regs)PMBus_regs_GUI);
+                }
             }
         }
 
