@@ -38,7 +38,7 @@ namespace PowerControlPanel
             if (railNumber == this.railCount)
             {
                 // In PMBus, PAGE 0xFF applies the command that follows to every page at once.
-                railNumber = 0xff;
+                railNumber = PMBus_Const.PMBUS_ALL_RAILS;
             }
 
             string s;
@@ -223,10 +223,10 @@ namespace PowerControlPanel
                     else if ((byteData & 0x20) != 0) m_txtIoutStatus[i].BackColor = System.Drawing.Color.Yellow;
                     else m_txtIoutStatus[i].BackColor = DefaultColor;
 
-                    // The byte read from 0xED is used as an index into SequencerStateString. A
+                    // The SEQUENCER_STATUS byte is used as an index into SequencerStateString. A
                     // value past the end of that array throws, and the inner catch blanks the
                     // tooltip instead of stopping the monitor.
-                    PMBusReadByte(0xED, ref byteData, out s);
+                    PMBusReadByte(PMBus_Const.PMBUS_CMD_SEQUENCER_STATUS, ref byteData, out s);
                     try
                     {
                         this.toolTip.SetToolTip(m_lblMonitorRailLabels[i], SequencerStateString[(int)byteData]);
@@ -377,7 +377,7 @@ namespace PowerControlPanel
         private void m_btnReseq_Click(object sender, System.EventArgs e)
         {
             string errMessage;
-            PMBusWriteByte(0xF3, 0x00, out errMessage);
+            PMBusWriteByte(PMBus_Const.PMBUS_CMD_SEQUENCE_DBG, 0x00, out errMessage);
 
         }
 
@@ -494,7 +494,7 @@ namespace PowerControlPanel
             strOut = "    {";
             // ToString("X") does not pad. PadLeft(4) gives 16-bit fields four digits and
             // PadLeft(2) gives byte fields two. A value wider than the pad is printed in full.
-            appendString = (0x55AA).ToString("X").PadLeft(4, '0');
+            appendString = PMBus_Const.PMBUS_REGS_FLASH_TAG.ToString("X").PadLeft(4, '0');
             strOut += "0x" + appendString + ",";
             strOut += "},";
             this.TextOut(strOut);

@@ -903,7 +903,7 @@ namespace PowerControlPanel
 	private void m_btnSeqCtl_Click(object sender, System.EventArgs e)
 	{
 		string strError;
-		if (!SUCCEEDED(PMBusWriteByte(240, (byte)m_ntbSeqCtlReg.IntValue, out strError)))
+		if (!SUCCEEDED(PMBusWriteByte(PMBus_Const.PMBUS_CMD_SEQ_DBG_SEQ_CTL, (byte)m_ntbSeqCtlReg.IntValue, out strError)))
 			TextOut(strError);
 	}
 	#endregion

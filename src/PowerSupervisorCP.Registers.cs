@@ -26,19 +26,19 @@ namespace PowerControlPanel
                 // Command 0x00 is the PMBus PAGE command. Writing the rail index here selects
                 // which rail the following reads address. Without it, every read would hit
                 // whatever page was last selected.
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0, i, out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_PAGE, i, out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadByte(0x20, ref PMBus_regs.pbrVoutMode[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_VOUT_MODE, ref PMBus_regs.pbrVoutMode[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadByte(0x20, ref PMBus_regs.pbrVoutMode[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_VOUT_MODE, ref PMBus_regs.pbrVoutMode[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x21, ref PMBus_regs.pbrVoutCommand[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_VOUT_COMMAND, ref PMBus_regs.pbrVoutCommand[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x23, ref uiValue, out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_VOUT_CAL_OFFSET, ref uiValue, out osErrorReason)))
                     break;
 
                 // VOUT_CAL_OFFSET is a signed 16-bit value read as an unsigned word. The cast
@@ -46,85 +46,85 @@ namespace PowerControlPanel
                 // ushort.
                 PMBus_regs.pbrVoutCalOffset[i] = (short)uiValue;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x25, ref PMBus_regs.pbrVoutMarginHigh[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_VOUT_MARGIN_HIGH, ref PMBus_regs.pbrVoutMarginHigh[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x26, ref PMBus_regs.pbrVoutMarginLow[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_VOUT_MARGIN_LOW, ref PMBus_regs.pbrVoutMarginLow[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x2A, ref PMBus_regs.pbrVoutScaleMonitor[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_VOUT_SCALE_MONITOR, ref PMBus_regs.pbrVoutScaleMonitor[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x38, ref PMBus_regs.pbrIoutCalGain[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_IOUT_CAL_GAIN, ref PMBus_regs.pbrIoutCalGain[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x39, ref PMBus_regs.pbrIoutCalOffset[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_IOUT_CAL_OFFSET, ref PMBus_regs.pbrIoutCalOffset[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x40, ref PMBus_regs.pbrVoutOvFaultLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_VOUT_OV_FAULT_LIMIT, ref PMBus_regs.pbrVoutOvFaultLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x42, ref PMBus_regs.pbrVoutOvWarnLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_VOUT_OV_WARN_LIMIT, ref PMBus_regs.pbrVoutOvWarnLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x43, ref PMBus_regs.pbrVoutUvWarnLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_VOUT_UV_WARN_LIMIT, ref PMBus_regs.pbrVoutUvWarnLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x44, ref PMBus_regs.pbrVoutUvFaultLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_VOUT_UV_FAULT_LIMIT, ref PMBus_regs.pbrVoutUvFaultLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x46, ref PMBus_regs.pbrIoutOcFaultLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_IOUT_OC_FAULT_LIMIT, ref PMBus_regs.pbrIoutOcFaultLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x5e, ref PMBus_regs.pbrPowerGoodOn[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_POWER_GOOD_ON, ref PMBus_regs.pbrPowerGoodOn[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x60, ref PMBus_regs.pbrTonDelay[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_TON_DELAY, ref PMBus_regs.pbrTonDelay[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x62, ref PMBus_regs.pbrTonMaxFaultLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_TON_MAX_FAULT_LIMIT, ref PMBus_regs.pbrTonMaxFaultLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x64, ref PMBus_regs.pbrToffDelay[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_TOFF_DELAY, ref PMBus_regs.pbrToffDelay[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0x66, ref PMBus_regs.pbrToffMaxWarnLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_TOFF_MAX_WARN_LIMIT, ref PMBus_regs.pbrToffMaxWarnLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0xE0, ref PMBus_regs.pbrVoutScaleMonitorFault[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_VOUT_SCALE_MONITOR_FAULT, ref PMBus_regs.pbrVoutScaleMonitorFault[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0xE1, ref PMBus_regs.pbrTrimPwmPreRun[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_TRIM_PWM_PRERUN, ref PMBus_regs.pbrTrimPwmPreRun[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0xE2, ref PMBus_regs.pbrTrimPwmRun[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_TRIM_PWM_RUN, ref PMBus_regs.pbrTrimPwmRun[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadByte(0xEB, ref PMBus_regs.pbrMarginTrimCfg[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_MARGIN_TRIM_CFG, ref PMBus_regs.pbrMarginTrimCfg[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0xE5, ref PMBus_regs.pbrSeqRailPrereq[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_SEQ_RAIL_PREREQ, ref PMBus_regs.pbrSeqRailPrereq[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadByte(0xE7, ref PMBus_regs.pbrSeqCtrlPrereq[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_SEQ_CTRL_PREREQ, ref PMBus_regs.pbrSeqCtrlPrereq[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0xE9, ref PMBus_regs.pbrFaultSlaveRails[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_FAULT_SLAVE_RAILS, ref PMBus_regs.pbrFaultSlaveRails[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadByte(0xD0, ref PMBus_regs.pbrVoutOvFaultReseqCfg[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_VOUT_OV_FAULT_RESEQ_CFG, ref PMBus_regs.pbrVoutOvFaultReseqCfg[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadByte(0xD1, ref PMBus_regs.pbrVoutUvFaultReseqCfg[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_VOUT_UV_FAULT_RESEQ_CFG, ref PMBus_regs.pbrVoutUvFaultReseqCfg[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadByte(0xD2, ref PMBus_regs.pbrIoutOcFaultReseqCfg[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_IOUT_OC_FAULT_RESEQ_CFG, ref PMBus_regs.pbrIoutOcFaultReseqCfg[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadByte(0xD3, ref PMBus_regs.pbrTonMaxFaultReseqCfg[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_TON_MAX_FAULT_RESEQ_CFG, ref PMBus_regs.pbrTonMaxFaultReseqCfg[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadByte(0xD7, ref PMBus_regs.pbrOperationDefault[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_OPERATION_DEFAULT, ref PMBus_regs.pbrOperationDefault[i], out osErrorReason)))
                     break;
 
             }
@@ -136,13 +136,13 @@ namespace PowerControlPanel
             // commands below address control i rather than rail i.
             for (i = 0; i < ctrlCount; i++)
             {
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0, i, out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_PAGE, i, out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0xEA, ref PMBus_regs.pbrCtrlSlaveRails[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_CTRL_SLAVE_RAILS, ref PMBus_regs.pbrCtrlSlaveRails[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadByte(0xD4, ref PMBus_regs.pbrCtrlPinFaultReseqCfg[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_CTL_PIN_FAULT_RESEQ_CFG, ref PMBus_regs.pbrCtrlPinFaultReseqCfg[i], out osErrorReason)))
                     break;
             }
 
@@ -152,13 +152,13 @@ namespace PowerControlPanel
             // PAGE is set to the status index before the status mask and polarity reads.
             for (i = 0; i < statusCount; i++)
             {
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0, i, out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_PAGE, i, out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0xD8, ref PMBus_regs.pbrStatusRailMask[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_STATUS_RAIL_MASK, ref PMBus_regs.pbrStatusRailMask[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusReadWord(0xD9, ref PMBus_regs.pbrStatusRailPolarity[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_STATUS_RAIL_POLARITY, ref PMBus_regs.pbrStatusRailPolarity[i], out osErrorReason)))
                     break;
             }
 
@@ -167,40 +167,40 @@ namespace PowerControlPanel
 
             // From here on the commands are read without a PAGE write, so they are read with
             // whatever page the status loop left selected.
-            if (!SUCCEEDED(rslt = PMBusReadByte((byte)0x02, ref PMBus_regs.pbrOnOffConfig, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_ON_OFF_CONFIG, ref PMBus_regs.pbrOnOffConfig, out osErrorReason)))
                 goto readError;
 
-            if (!SUCCEEDED(rslt = PMBusReadByte((byte)0x02, ref PMBus_regs.pbrOnOffConfig, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_ON_OFF_CONFIG, ref PMBus_regs.pbrOnOffConfig, out osErrorReason)))
                 goto readError;
 
-            if (!SUCCEEDED(rslt = PMBusReadByte(0xE4, ref PMBus_regs.pbrGlitchFilter, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_GLITCH_FILTER, ref PMBus_regs.pbrGlitchFilter, out osErrorReason)))
                 goto readError;
 
-            if (!SUCCEEDED(rslt = PMBusReadByte(0xE3, ref PMBus_regs.pbrCyDebugReg, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusReadByte(PMBus_Const.PMBUS_CMD_CY_DEBUG_REG, ref PMBus_regs.pbrCyDebugReg, out osErrorReason)))
                 goto readError;
 
-            if (!SUCCEEDED(rslt = PMBusReadWord(0xD6, ref PMBus_regs.pbrTreseqDelay, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_TRESEQ_DELAY, ref PMBus_regs.pbrTreseqDelay, out osErrorReason)))
                 goto readError;
 
-            if (!SUCCEEDED(rslt = PMBusReadWord(0xD5, ref PMBus_regs.pbrTsysStable, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusReadWord(PMBus_Const.PMBUS_CMD_TSYS_STABLE, ref PMBus_regs.pbrTsysStable, out osErrorReason)))
                 goto readError;
 
-            if (!SUCCEEDED(rslt = PMBusReadBlock(0x99, ref PMBus_regs.pbrMfrId, 15, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusReadBlock(PMBus_Const.PMBUS_CMD_MFR_ID, ref PMBus_regs.pbrMfrId, PMBus_Const.PMBUS_MAX_STR_LEN, out osErrorReason)))
                 goto readError;
 
-            if (!SUCCEEDED(rslt = PMBusReadBlock(0x9A, ref PMBus_regs.pbrMfrModel, 15, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusReadBlock(PMBus_Const.PMBUS_CMD_MFR_MODEL, ref PMBus_regs.pbrMfrModel, PMBus_Const.PMBUS_MAX_STR_LEN, out osErrorReason)))
                 goto readError;
 
-            if (!SUCCEEDED(rslt = PMBusReadBlock(0x9B, ref PMBus_regs.pbrMfrRevision, 15, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusReadBlock(PMBus_Const.PMBUS_CMD_MFR_REVISION, ref PMBus_regs.pbrMfrRevision, PMBus_Const.PMBUS_MAX_STR_LEN, out osErrorReason)))
                 goto readError;
 
-            if (!SUCCEEDED(rslt = PMBusReadBlock(0x9C, ref PMBus_regs.pbrMfrLocation, 15, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusReadBlock(PMBus_Const.PMBUS_CMD_MFR_LOCATION, ref PMBus_regs.pbrMfrLocation, PMBus_Const.PMBUS_MAX_STR_LEN, out osErrorReason)))
                 goto readError;
 
-            if (!SUCCEEDED(rslt = PMBusReadBlock(0x9D, ref PMBus_regs.pbrMfrDate, 15, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusReadBlock(PMBus_Const.PMBUS_CMD_MFR_DATE, ref PMBus_regs.pbrMfrDate, PMBus_Const.PMBUS_MAX_STR_LEN, out osErrorReason)))
                 goto readError;
 
-            if (!SUCCEEDED(rslt = PMBusReadBlock(0x9E, ref PMBus_regs.pbrMfrSerial, 15, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusReadBlock(PMBus_Const.PMBUS_CMD_MFR_SERIAL, ref PMBus_regs.pbrMfrSerial, PMBus_Const.PMBUS_MAX_STR_LEN, out osErrorReason)))
                 goto readError;
 
                          
@@ -424,101 +424,101 @@ namespace PowerControlPanel
             for (i = 0; i < railCount; i++)
             {
                 // Write stuff that is based on settings within a rail
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0, i, out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_PAGE, i, out osErrorReason)))
                     break;
 
                 // VOUT_MODE is written before any Linear16 word of the rail, so the device decodes
                 // the words that follow with the new exponent.
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0x20, PMBus_regs.pbrVoutMode[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_VOUT_MODE, PMBus_regs.pbrVoutMode[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x21, PMBus_regs.pbrVoutCommand[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_VOUT_COMMAND, PMBus_regs.pbrVoutCommand[i], out osErrorReason)))
                     break;
 
                 // This cast is the inverse of the short cast in the read path, so the bit pattern
                 // sent matches the one read.
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x23, (ushort)PMBus_regs.pbrVoutCalOffset[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_VOUT_CAL_OFFSET, (ushort)PMBus_regs.pbrVoutCalOffset[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x25, PMBus_regs.pbrVoutMarginHigh[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_VOUT_MARGIN_HIGH, PMBus_regs.pbrVoutMarginHigh[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x26, PMBus_regs.pbrVoutMarginLow[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_VOUT_MARGIN_LOW, PMBus_regs.pbrVoutMarginLow[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x2A, PMBus_regs.pbrVoutScaleMonitor[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_VOUT_SCALE_MONITOR, PMBus_regs.pbrVoutScaleMonitor[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x38, PMBus_regs.pbrIoutCalGain[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_IOUT_CAL_GAIN, PMBus_regs.pbrIoutCalGain[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x39, PMBus_regs.pbrIoutCalOffset[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_IOUT_CAL_OFFSET, PMBus_regs.pbrIoutCalOffset[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x40, PMBus_regs.pbrVoutOvFaultLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_VOUT_OV_FAULT_LIMIT, PMBus_regs.pbrVoutOvFaultLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x42, PMBus_regs.pbrVoutOvWarnLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_VOUT_OV_WARN_LIMIT, PMBus_regs.pbrVoutOvWarnLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x43, PMBus_regs.pbrVoutUvWarnLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_VOUT_UV_WARN_LIMIT, PMBus_regs.pbrVoutUvWarnLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x44, PMBus_regs.pbrVoutUvFaultLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_VOUT_UV_FAULT_LIMIT, PMBus_regs.pbrVoutUvFaultLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x46, PMBus_regs.pbrIoutOcFaultLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_IOUT_OC_FAULT_LIMIT, PMBus_regs.pbrIoutOcFaultLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x5e, PMBus_regs.pbrPowerGoodOn[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_POWER_GOOD_ON, PMBus_regs.pbrPowerGoodOn[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x60, PMBus_regs.pbrTonDelay[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_TON_DELAY, PMBus_regs.pbrTonDelay[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x62, PMBus_regs.pbrTonMaxFaultLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_TON_MAX_FAULT_LIMIT, PMBus_regs.pbrTonMaxFaultLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x64, PMBus_regs.pbrToffDelay[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_TOFF_DELAY, PMBus_regs.pbrToffDelay[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0x66, PMBus_regs.pbrToffMaxWarnLimit[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_TOFF_MAX_WARN_LIMIT, PMBus_regs.pbrToffMaxWarnLimit[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0xE0, PMBus_regs.pbrVoutScaleMonitorFault[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_VOUT_SCALE_MONITOR_FAULT, PMBus_regs.pbrVoutScaleMonitorFault[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0xE1, PMBus_regs.pbrTrimPwmPreRun[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_TRIM_PWM_PRERUN, PMBus_regs.pbrTrimPwmPreRun[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0xE2, PMBus_regs.pbrTrimPwmRun[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_TRIM_PWM_RUN, PMBus_regs.pbrTrimPwmRun[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0xEB, PMBus_regs.pbrMarginTrimCfg[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_MARGIN_TRIM_CFG, PMBus_regs.pbrMarginTrimCfg[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0xE5, PMBus_regs.pbrSeqRailPrereq[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_SEQ_RAIL_PREREQ, PMBus_regs.pbrSeqRailPrereq[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0xE7, PMBus_regs.pbrSeqCtrlPrereq[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_SEQ_CTRL_PREREQ, PMBus_regs.pbrSeqCtrlPrereq[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0xE9, PMBus_regs.pbrFaultSlaveRails[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_FAULT_SLAVE_RAILS, PMBus_regs.pbrFaultSlaveRails[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0xD0, PMBus_regs.pbrVoutOvFaultReseqCfg[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_VOUT_OV_FAULT_RESEQ_CFG, PMBus_regs.pbrVoutOvFaultReseqCfg[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0xD1, PMBus_regs.pbrVoutUvFaultReseqCfg[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_VOUT_UV_FAULT_RESEQ_CFG, PMBus_regs.pbrVoutUvFaultReseqCfg[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0xD2, PMBus_regs.pbrIoutOcFaultReseqCfg[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_IOUT_OC_FAULT_RESEQ_CFG, PMBus_regs.pbrIoutOcFaultReseqCfg[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0xD3, PMBus_regs.pbrTonMaxFaultReseqCfg[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_TON_MAX_FAULT_RESEQ_CFG, PMBus_regs.pbrTonMaxFaultReseqCfg[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0xD7, PMBus_regs.pbrOperationDefault[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_OPERATION_DEFAULT, PMBus_regs.pbrOperationDefault[i], out osErrorReason)))
                     break;
 
             }
@@ -530,13 +530,13 @@ namespace PowerControlPanel
             // PAGE is set to the control index before the control-scoped writes.
             for (i = 0; i < ctrlCount; i++)
             {
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0, i, out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_PAGE, i, out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0xEA, PMBus_regs.pbrCtrlSlaveRails[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_CTRL_SLAVE_RAILS, PMBus_regs.pbrCtrlSlaveRails[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0xD4, PMBus_regs.pbrCtrlPinFaultReseqCfg[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_CTL_PIN_FAULT_RESEQ_CFG, PMBus_regs.pbrCtrlPinFaultReseqCfg[i], out osErrorReason)))
                     break;
             }
 
@@ -547,13 +547,13 @@ namespace PowerControlPanel
             // PAGE is set to the status index before the mask and polarity writes.
             for (i = 0; i < statusCount; i++)
             {
-                if (!SUCCEEDED(rslt = PMBusWriteByte(0, i, out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_PAGE, i, out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0xD8, PMBus_regs.pbrStatusRailMask[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_STATUS_RAIL_MASK, PMBus_regs.pbrStatusRailMask[i], out osErrorReason)))
                     break;
 
-                if (!SUCCEEDED(rslt = PMBusWriteWord(0xD9, PMBus_regs.pbrStatusRailPolarity[i], out osErrorReason)))
+                if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_STATUS_RAIL_POLARITY, PMBus_regs.pbrStatusRailPolarity[i], out osErrorReason)))
                     break;
 
             }
@@ -561,19 +561,19 @@ namespace PowerControlPanel
             if (!SUCCEEDED(rslt))
                 goto writeError;
 
-            if (!SUCCEEDED(rslt = PMBusWriteByte((byte)0x02, PMBus_regs.pbrOnOffConfig, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_ON_OFF_CONFIG, PMBus_regs.pbrOnOffConfig, out osErrorReason)))
                 goto writeError;
 
-            if (!SUCCEEDED(rslt = PMBusWriteByte(0xE4, PMBus_regs.pbrGlitchFilter, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_GLITCH_FILTER, PMBus_regs.pbrGlitchFilter, out osErrorReason)))
                 goto writeError;
 
-            if (!SUCCEEDED(rslt = PMBusWriteByte(0xE3, PMBus_regs.pbrCyDebugReg, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusWriteByte(PMBus_Const.PMBUS_CMD_CY_DEBUG_REG, PMBus_regs.pbrCyDebugReg, out osErrorReason)))
                 goto writeError;
 
-            if (!SUCCEEDED(rslt = PMBusWriteWord(0xD6, PMBus_regs.pbrTreseqDelay, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_TRESEQ_DELAY, PMBus_regs.pbrTreseqDelay, out osErrorReason)))
                 goto writeError;
 
-            if (!SUCCEEDED(rslt = PMBusWriteWord(0xD5, PMBus_regs.pbrTsysStable, out osErrorReason)))
+            if (!SUCCEEDED(rslt = PMBusWriteWord(PMBus_Const.PMBUS_CMD_TSYS_STABLE, PMBus_regs.pbrTsysStable, out osErrorReason)))
                 goto writeError;
 
 
