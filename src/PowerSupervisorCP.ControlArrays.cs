@@ -9,7 +9,7 @@ namespace PowerControlPanel
 {
     public partial class PowerSupervisorCP : Form
     {
-        private sbyte[] Vout_Exp = new sbyte[13];
+        private sbyte[] Vout_Exp = new sbyte[PMBus_Const.MaxRails];
 
         /// <summary>
         /// These are read once, when the form is created. Later changes to the saved settings do
@@ -38,92 +38,92 @@ namespace PowerControlPanel
         private Color ChangeColor = Color.FromArgb(192, 255, 192);
         private Color DefaultColor = SystemColors.Window;
 
-        private TextBox[] m_txtReadVout = new TextBox[13];
-        private TextBox[] m_txtReadIout = new TextBox[13];
-        private TextBox[] m_txtVoutStatus = new TextBox[13];
-        private TextBox[] m_txtIoutStatus = new TextBox[13];
+        private TextBox[] m_txtReadVout = new TextBox[PMBus_Const.MaxRails];
+        private TextBox[] m_txtReadIout = new TextBox[PMBus_Const.MaxRails];
+        private TextBox[] m_txtVoutStatus = new TextBox[PMBus_Const.MaxRails];
+        private TextBox[] m_txtIoutStatus = new TextBox[PMBus_Const.MaxRails];
 
         /// <summary>
         /// These arrays hold 14 because the On, Soft, Immed, Low and High columns are built with a
         /// count of 14, one row more than the rail arrays. The Clear column fills only the first
         /// 13.
         /// </summary>
-        private Button[] m_btnStatVoutClear = new Button[14];
-        private Button[] m_btnRailOn = new Button[14];
-        private Button[] m_btnSoftOff = new Button[14];
-        private Button[] m_btnImmedOff = new Button[14];
-        private Button[] m_btnMarginLow = new Button[14];
-        private Button[] m_btnMarginHigh = new Button[14];
+        private Button[] m_btnStatVoutClear = new Button[PMBus_Const.MaxRails + 1];
+        private Button[] m_btnRailOn = new Button[PMBus_Const.MaxRails + 1];
+        private Button[] m_btnSoftOff = new Button[PMBus_Const.MaxRails + 1];
+        private Button[] m_btnImmedOff = new Button[PMBus_Const.MaxRails + 1];
+        private Button[] m_btnMarginLow = new Button[PMBus_Const.MaxRails + 1];
+        private Button[] m_btnMarginHigh = new Button[PMBus_Const.MaxRails + 1];
 
-        private NumericUpDown[] m_nudUVFault = new NumericUpDown[13];
-        private NumericUpDown[] m_nudUVWarn = new NumericUpDown[13];
-        private NumericUpDown[] m_nudVNom = new NumericUpDown[13];
-        private NumericUpDown[] m_nudOVWarn = new NumericUpDown[13];
-        private NumericUpDown[] m_nudOVFault = new NumericUpDown[13];
-        private NumericUpDown[] m_nudVoutCalOffset = new NumericUpDown[13];
+        private NumericUpDown[] m_nudUVFault = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudUVWarn = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudVNom = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudOVWarn = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudOVFault = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudVoutCalOffset = new NumericUpDown[PMBus_Const.MaxRails];
 
-        private NumericUpDown[] m_nudMargLow = new NumericUpDown[13];
-        private NumericUpDown[] m_nudMargHigh = new NumericUpDown[13];
+        private NumericUpDown[] m_nudMargLow = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudMargHigh = new NumericUpDown[PMBus_Const.MaxRails];
 
-        private NumericUpDown[] m_nudOCFault = new NumericUpDown[13];
-        private NumericUpDown[] m_nudIoutCalOffset = new NumericUpDown[13];
+        private NumericUpDown[] m_nudOCFault = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudIoutCalOffset = new NumericUpDown[PMBus_Const.MaxRails];
 
-        private NumericUpDown[] m_nudScaleMonitor = new NumericUpDown[13];
-        private NumericUpDown[] m_nudScaleMonitorFault = new NumericUpDown[13];
-        private NumericUpDown[] m_nudIOUTCalGain = new NumericUpDown[13];
+        private NumericUpDown[] m_nudScaleMonitor = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudScaleMonitorFault = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudIOUTCalGain = new NumericUpDown[PMBus_Const.MaxRails];
 
-        private NumericUpDown[] m_nudTrimPWMPreRun = new NumericUpDown[13];
-        private NumericUpDown[] m_nudTrimPWMRun = new NumericUpDown[13];
-        private ComboBox[] m_cmbTrimCfg = new ComboBox[13];
+        private NumericUpDown[] m_nudTrimPWMPreRun = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudTrimPWMRun = new NumericUpDown[PMBus_Const.MaxRails];
+        private ComboBox[] m_cmbTrimCfg = new ComboBox[PMBus_Const.MaxRails];
 
-        private NumericUpDown[] m_nudTonDelay = new NumericUpDown[13];
-        private NumericUpDown[] m_nudTonMaxFaultLimit = new NumericUpDown[13];
-        private NumericUpDown[] m_nudPowerGoodOn = new NumericUpDown[13];
-        private NumericTextBox[] m_ntbSeqRailPrereq = new NumericTextBox[13];
-        private NumericTextBox[] m_ntbSeqCtrlPrereq = new NumericTextBox[13];
-        private NumericUpDown[] m_nudToffDelay = new NumericUpDown[13];
-        private NumericUpDown[] m_nudToffMaxWarnLimit = new NumericUpDown[13];
-        private NumericTextBox[] m_ntbOperationDefault = new NumericTextBox[13];
+        private NumericUpDown[] m_nudTonDelay = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudTonMaxFaultLimit = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudPowerGoodOn = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericTextBox[] m_ntbSeqRailPrereq = new NumericTextBox[PMBus_Const.MaxRails];
+        private NumericTextBox[] m_ntbSeqCtrlPrereq = new NumericTextBox[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudToffDelay = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudToffMaxWarnLimit = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericTextBox[] m_ntbOperationDefault = new NumericTextBox[PMBus_Const.MaxRails];
 
 
-        private Label[] m_lblConfigRailLabels = new Label[13];
-        private Label[] m_lblCurrentRailLabels = new Label[13];
-        private Label[] m_lblConfigAdvRailLabels = new Label[13];
-        private Label[] m_lblMonitorRailLabels = new Label[13];
-        private Label[] m_lblMonitorRailBtnLabels = new Label[13];
-        private Label[] m_lblSequenceRailLabels = new Label[13];
-        private Label[] m_lblFaultRailLabels = new Label[13];
-        private Label[] m_lblFaultCtrlLabels = new Label[6];
+        private Label[] m_lblConfigRailLabels = new Label[PMBus_Const.MaxRails];
+        private Label[] m_lblCurrentRailLabels = new Label[PMBus_Const.MaxRails];
+        private Label[] m_lblConfigAdvRailLabels = new Label[PMBus_Const.MaxRails];
+        private Label[] m_lblMonitorRailLabels = new Label[PMBus_Const.MaxRails];
+        private Label[] m_lblMonitorRailBtnLabels = new Label[PMBus_Const.MaxRails];
+        private Label[] m_lblSequenceRailLabels = new Label[PMBus_Const.MaxRails];
+        private Label[] m_lblFaultRailLabels = new Label[PMBus_Const.MaxRails];
+        private Label[] m_lblFaultCtrlLabels = new Label[PMBus_Const.MaxCtrl];
 
-        private NumericTextBox[] m_ntbFaultSlaveRails = new NumericTextBox[13];
-        private NumericTextBox[] m_ntbCtrlSlaveRails = new NumericTextBox[6];
+        private NumericTextBox[] m_ntbFaultSlaveRails = new NumericTextBox[PMBus_Const.MaxRails];
+        private NumericTextBox[] m_ntbCtrlSlaveRails = new NumericTextBox[PMBus_Const.MaxCtrl];
 
-        private ComboBox[] m_cmbOvFaultReseqMode = new ComboBox[13];
-        private ComboBox[] m_cmbUvFaultReseqMode = new ComboBox[13];
-        private ComboBox[] m_cmbOcFaultReseqMode = new ComboBox[13];
-        private ComboBox[] m_cmbTonFaultReseqMode = new ComboBox[13];
+        private ComboBox[] m_cmbOvFaultReseqMode = new ComboBox[PMBus_Const.MaxRails];
+        private ComboBox[] m_cmbUvFaultReseqMode = new ComboBox[PMBus_Const.MaxRails];
+        private ComboBox[] m_cmbOcFaultReseqMode = new ComboBox[PMBus_Const.MaxRails];
+        private ComboBox[] m_cmbTonFaultReseqMode = new ComboBox[PMBus_Const.MaxRails];
         /// <summary>
         /// Sized for 13 like the rail arrays, but the constructor fills only the first 6 entries,
         /// so indexes 6 to 12 stay null.
         /// </summary>
-        private ComboBox[] m_cmbCtrlFaultReseqMode = new ComboBox[13];
+        private ComboBox[] m_cmbCtrlFaultReseqMode = new ComboBox[PMBus_Const.MaxRails];
 
-        private Label[] m_lblReseqRailLabels = new Label[13];
-        private Label[] m_lblReseqCtrlLabels = new Label[6];
+        private Label[] m_lblReseqRailLabels = new Label[PMBus_Const.MaxRails];
+        private Label[] m_lblReseqCtrlLabels = new Label[PMBus_Const.MaxCtrl];
 
-        private NumericUpDown[] m_nudOvFaultReseqCnt = new NumericUpDown[13];
-        private NumericUpDown[] m_nudUvFaultReseqCnt = new NumericUpDown[13];
-        private NumericUpDown[] m_nudOcFaultReseqCnt = new NumericUpDown[13];
-        private NumericUpDown[] m_nudTonFaultReseqCnt = new NumericUpDown[13];
+        private NumericUpDown[] m_nudOvFaultReseqCnt = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudUvFaultReseqCnt = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudOcFaultReseqCnt = new NumericUpDown[PMBus_Const.MaxRails];
+        private NumericUpDown[] m_nudTonFaultReseqCnt = new NumericUpDown[PMBus_Const.MaxRails];
         /// <summary>
         /// Sized for 13, but only the first 6 entries are created, for the CTL rows. Indexes 6 to
         /// 12 stay null.
         /// </summary>
-        private NumericUpDown[] m_nudCtrlFaultReseqCnt = new NumericUpDown[13];
+        private NumericUpDown[] m_nudCtrlFaultReseqCnt = new NumericUpDown[PMBus_Const.MaxRails];
 
-        private Label[] m_lblStatusLabels = new Label[6];
-        private NumericTextBox[] m_ntbStatusRailMask = new NumericTextBox[6];
-        private NumericTextBox[] m_ntbStatusRailPolarity = new NumericTextBox[6];
+        private Label[] m_lblStatusLabels = new Label[PMBus_Const.MaxStatus];
+        private NumericTextBox[] m_ntbStatusRailMask = new NumericTextBox[PMBus_Const.MaxStatus];
+        private NumericTextBox[] m_ntbStatusRailPolarity = new NumericTextBox[PMBus_Const.MaxStatus];
 
         private PMBus_Regs PMBus_regs = new PMBus_Regs();
         private PMBus_Regs PMBus_regs_GUI = new PMBus_Regs();
@@ -141,95 +141,95 @@ namespace PowerControlPanel
 
             // Initialize all the arrays            
             // Config            
-            InitLabelArray(m_lblConfigRailLabels, m_pnlConfig, "Rail", 10, 49, 13);            
-            InitConfigNudArray(m_nudUVFault, m_pnlConfig, "UVFault", 55, 46, 13);
-            InitConfigNudArray(m_nudUVWarn, m_pnlConfig, "UVWarn", 120, 46, 13);
-            InitConfigNudArray(m_nudVNom, m_pnlConfig, "VNom", 185, 46, 13);
-            InitConfigNudArray(m_nudOVWarn, m_pnlConfig, "OVWarn", 250, 46, 13);
-            InitConfigNudArray(m_nudOVFault, m_pnlConfig, "OVFault", 320, 46, 13);
-            InitVoutOffsetNudArray(m_nudVoutCalOffset, m_pnlConfig, "VoutCalOffset", 399, 46, 13);            
-            InitConfigNudArray(m_nudMargLow, m_pnlConfig, "MargLow", 482, 46, 13);
-            InitConfigNudArray(m_nudMargHigh, m_pnlConfig, "MargHigh", 546, 46, 13);
+            InitLabelArray(m_lblConfigRailLabels, m_pnlConfig, "Rail", 10, 49, PMBus_Const.MaxRails);            
+            InitConfigNudArray(m_nudUVFault, m_pnlConfig, "UVFault", 55, 46, PMBus_Const.MaxRails);
+            InitConfigNudArray(m_nudUVWarn, m_pnlConfig, "UVWarn", 120, 46, PMBus_Const.MaxRails);
+            InitConfigNudArray(m_nudVNom, m_pnlConfig, "VNom", 185, 46, PMBus_Const.MaxRails);
+            InitConfigNudArray(m_nudOVWarn, m_pnlConfig, "OVWarn", 250, 46, PMBus_Const.MaxRails);
+            InitConfigNudArray(m_nudOVFault, m_pnlConfig, "OVFault", 320, 46, PMBus_Const.MaxRails);
+            InitVoutOffsetNudArray(m_nudVoutCalOffset, m_pnlConfig, "VoutCalOffset", 399, 46, PMBus_Const.MaxRails);            
+            InitConfigNudArray(m_nudMargLow, m_pnlConfig, "MargLow", 482, 46, PMBus_Const.MaxRails);
+            InitConfigNudArray(m_nudMargHigh, m_pnlConfig, "MargHigh", 546, 46, PMBus_Const.MaxRails);
             // Current
-            InitLabelArray(m_lblCurrentRailLabels, m_pnlCurrent, "Rail", 10, 49, 13);
-            InitConfigNudArray(m_nudOCFault, m_pnlCurrent, "OCFault", 55, 46, 13);
-            InitIoutCalOffsetNudArray(m_nudIoutCalOffset, m_pnlCurrent, "IoutCalOffset", 127, 46, 13);            
+            InitLabelArray(m_lblCurrentRailLabels, m_pnlCurrent, "Rail", 10, 49, PMBus_Const.MaxRails);
+            InitConfigNudArray(m_nudOCFault, m_pnlCurrent, "OCFault", 55, 46, PMBus_Const.MaxRails);
+            InitIoutCalOffsetNudArray(m_nudIoutCalOffset, m_pnlCurrent, "IoutCalOffset", 127, 46, PMBus_Const.MaxRails);            
             // ConfigAdv
-            InitLabelArray(m_lblConfigAdvRailLabels, m_pnlConfigAdv, "Rail", 10, 49, 13);
-            InitConfigAdvNudArray(m_nudScaleMonitor, m_pnlConfigAdv, "ScaleMonitor", 55, 46, 13);
-            InitConfigAdvNudArray(m_nudScaleMonitorFault, m_pnlConfigAdv, "ScaleMonitorFault", 120, 46, 13);
-            InitConfigAdvNudArray(m_nudIOUTCalGain, m_pnlConfigAdv, "IOUTCalGain", 185, 46, 13);
+            InitLabelArray(m_lblConfigAdvRailLabels, m_pnlConfigAdv, "Rail", 10, 49, PMBus_Const.MaxRails);
+            InitConfigAdvNudArray(m_nudScaleMonitor, m_pnlConfigAdv, "ScaleMonitor", 55, 46, PMBus_Const.MaxRails);
+            InitConfigAdvNudArray(m_nudScaleMonitorFault, m_pnlConfigAdv, "ScaleMonitorFault", 120, 46, PMBus_Const.MaxRails);
+            InitConfigAdvNudArray(m_nudIOUTCalGain, m_pnlConfigAdv, "IOUTCalGain", 185, 46, PMBus_Const.MaxRails);
             // Special case for the gain because it needs to be an integer rather than a floating point value.
-            for (int c = 0; c < 13; c++)
+            for (int c = 0; c < PMBus_Const.MaxRails; c++)
             {
                 m_nudIOUTCalGain[c].Increment = 1;
                 m_nudIOUTCalGain[c].DecimalPlaces = 0;
                 m_nudIOUTCalGain[c].Minimum = 0;
                 m_nudIOUTCalGain[c].Maximum = 99999;
             }
-            InitPwmNudArray(m_nudTrimPWMPreRun, m_pnlConfigAdv, "TrimPWMPreRun", 256, 46, 13);
-            InitPwmNudArray(m_nudTrimPWMRun, m_pnlConfigAdv, "TrimPWMRun", 330, 46, 13);
-            InitTrimCfg(m_cmbTrimCfg, m_pnlConfigAdv, 400, 46, 13);
+            InitPwmNudArray(m_nudTrimPWMPreRun, m_pnlConfigAdv, "TrimPWMPreRun", 256, 46, PMBus_Const.MaxRails);
+            InitPwmNudArray(m_nudTrimPWMRun, m_pnlConfigAdv, "TrimPWMRun", 330, 46, PMBus_Const.MaxRails);
+            InitTrimCfg(m_cmbTrimCfg, m_pnlConfigAdv, 400, 46, PMBus_Const.MaxRails);
             // Operations
-            InitOperationButtonArray(m_btnStatVoutClear, m_pnlMonitor, "Clear", 273, 44, 13);
-            for (int c = 0; c < 13; c++)            
+            InitOperationButtonArray(m_btnStatVoutClear, m_pnlMonitor, "Clear", 273, 44, PMBus_Const.MaxRails);
+            for (int c = 0; c < PMBus_Const.MaxRails; c++)            
             {
                 // Overrides the 47-pixel width set by InitOperationButtonArray, so it must come
                 // after that call.
                 m_btnStatVoutClear[c].Width = 55;
                 m_btnStatVoutClear[c].TextAlign = ContentAlignment.MiddleLeft;
             }
-            InitOperationButtonArray(m_btnRailOn, m_gbOperation, "On", 6, 34, 14);           
-            InitOperationButtonArray(m_btnSoftOff, m_gbOperation, "Soft", 53, 34, 14);
-            InitOperationButtonArray(m_btnImmedOff, m_gbOperation, "Immed", 100, 34, 14);
-            InitOperationButtonArray(m_btnMarginLow, m_gbOperation, "Low", 147, 34, 14);
-            InitOperationButtonArray(m_btnMarginHigh, m_gbOperation, "High", 194, 34, 14);
+            InitOperationButtonArray(m_btnRailOn, m_gbOperation, "On", 6, 34, PMBus_Const.MaxRails + 1);           
+            InitOperationButtonArray(m_btnSoftOff, m_gbOperation, "Soft", 53, 34, PMBus_Const.MaxRails + 1);
+            InitOperationButtonArray(m_btnImmedOff, m_gbOperation, "Immed", 100, 34, PMBus_Const.MaxRails + 1);
+            InitOperationButtonArray(m_btnMarginLow, m_gbOperation, "Low", 147, 34, PMBus_Const.MaxRails + 1);
+            InitOperationButtonArray(m_btnMarginHigh, m_gbOperation, "High", 194, 34, PMBus_Const.MaxRails + 1);
             // Monitor
-            InitLabelArray(m_lblMonitorRailLabels, m_pnlMonitor, "Rail", 5, 49, 13);          
-            InitLabelArray(m_lblMonitorRailBtnLabels, m_pnlMonitor, "Rail", 359, 49, 13);
-            InitTextBoxArray(m_txtReadVout, 56, 46, 13);
-            InitTextBoxArray(m_txtReadIout, 108, 46, 13);
-            InitTextBoxArray(m_txtVoutStatus, 167, 46, 13);
-            InitTextBoxArray(m_txtIoutStatus, 219, 46, 13);
+            InitLabelArray(m_lblMonitorRailLabels, m_pnlMonitor, "Rail", 5, 49, PMBus_Const.MaxRails);          
+            InitLabelArray(m_lblMonitorRailBtnLabels, m_pnlMonitor, "Rail", 359, 49, PMBus_Const.MaxRails);
+            InitTextBoxArray(m_txtReadVout, 56, 46, PMBus_Const.MaxRails);
+            InitTextBoxArray(m_txtReadIout, 108, 46, PMBus_Const.MaxRails);
+            InitTextBoxArray(m_txtVoutStatus, 167, 46, PMBus_Const.MaxRails);
+            InitTextBoxArray(m_txtIoutStatus, 219, 46, PMBus_Const.MaxRails);
             // Sequence
-            InitLabelArray(m_lblSequenceRailLabels, m_pnlSequence, "Rail", 10, 49, 13);
-            for (int c = 0; c < 13; c++)
+            InitLabelArray(m_lblSequenceRailLabels, m_pnlSequence, "Rail", 10, 49, PMBus_Const.MaxRails);
+            for (int c = 0; c < PMBus_Const.MaxRails; c++)
             {
                 // Shows this rail's mask bit as four hex digits, so Rail1 reads 0x0001 and Rail13
                 // reads 0x1000 (1 << 12). That is the same width as the four characters the word
                 // boxes accept.
                 toolTip.SetToolTip(m_lblSequenceRailLabels[c], "0x" + ((1 << c).ToString("X4")));
             }
-            InitNtbByteArray(m_ntbSeqCtrlPrereq, m_pnlSequence, "SeqCtrlPrereq", 56, 45, 13);
-            InitNtbWordArray(m_ntbSeqRailPrereq, m_pnlSequence, "SeqRailPrereq", 103, 45, 13);           
-            InitConfigNudArray(m_nudPowerGoodOn, m_pnlSequence, "PowerGoodOn", 152, 45, 13);
-            InitTimeNudArray(m_nudTonDelay, m_pnlSequence, "TonDelay", 229, 45, 13);
-            InitTimeNudArray(m_nudTonMaxFaultLimit, m_pnlSequence, "TonMaxFaultLimit", 297, 45, 13);
-            InitTimeNudArray(m_nudToffDelay, m_pnlSequence, "ToffDelay", 411, 45, 13);
-            InitTimeNudArray(m_nudToffMaxWarnLimit, m_pnlSequence, "ToffMaxWarnLimit", 478, 45, 13);
-            InitNtbByteArray(m_ntbOperationDefault, m_pnlSequence, "OperationDefault", 573, 45, 13);
+            InitNtbByteArray(m_ntbSeqCtrlPrereq, m_pnlSequence, "SeqCtrlPrereq", 56, 45, PMBus_Const.MaxRails);
+            InitNtbWordArray(m_ntbSeqRailPrereq, m_pnlSequence, "SeqRailPrereq", 103, 45, PMBus_Const.MaxRails);           
+            InitConfigNudArray(m_nudPowerGoodOn, m_pnlSequence, "PowerGoodOn", 152, 45, PMBus_Const.MaxRails);
+            InitTimeNudArray(m_nudTonDelay, m_pnlSequence, "TonDelay", 229, 45, PMBus_Const.MaxRails);
+            InitTimeNudArray(m_nudTonMaxFaultLimit, m_pnlSequence, "TonMaxFaultLimit", 297, 45, PMBus_Const.MaxRails);
+            InitTimeNudArray(m_nudToffDelay, m_pnlSequence, "ToffDelay", 411, 45, PMBus_Const.MaxRails);
+            InitTimeNudArray(m_nudToffMaxWarnLimit, m_pnlSequence, "ToffMaxWarnLimit", 478, 45, PMBus_Const.MaxRails);
+            InitNtbByteArray(m_ntbOperationDefault, m_pnlSequence, "OperationDefault", 573, 45, PMBus_Const.MaxRails);
            
-            InitLabelArray(m_lblFaultRailLabels, m_pnlFaults, "Rail", 10, 89,13);
-            InitLabelArray(m_lblFaultCtrlLabels, m_pnlFaults, "CTL", 432, 89,6);
-            InitNtbWordArray(m_ntbFaultSlaveRails, m_pnlFltGrpRails, "FaultSlaveRails", 11, 5, 13);            
-            InitNtbWordArray(m_ntbCtrlSlaveRails, m_pnlCtlFltGrpRails, "CtrlSlaveRails", 11, 5, 6);
-            InitReseqModeCombo(m_cmbOvFaultReseqMode, m_pnlOvFltMode, "OvFaultReseqMode", 12, 5, 13);
-            InitReseqModeCombo(m_cmbUvFaultReseqMode, m_pnlUvFltMode, "UvFaultReseqMode", 12, 5, 13);
-            InitReseqModeCombo(m_cmbOcFaultReseqMode, m_pnlOcFltMode, "OcFaultReseqMode", 12, 5, 13);
-            InitReseqModeCombo(m_cmbTonFaultReseqMode, m_pnlTonFltMode, "TonFaultReseqMode", 12, 5, 13);
-            InitReseqModeCombo(m_cmbCtrlFaultReseqMode, m_pnlCtrlFltMode, "CtrlFaultReseqMode", 12, 5, 6);
+            InitLabelArray(m_lblFaultRailLabels, m_pnlFaults, "Rail", 10, 89, PMBus_Const.MaxRails);
+            InitLabelArray(m_lblFaultCtrlLabels, m_pnlFaults, "CTL", 432, 89, PMBus_Const.MaxCtrl);
+            InitNtbWordArray(m_ntbFaultSlaveRails, m_pnlFltGrpRails, "FaultSlaveRails", 11, 5, PMBus_Const.MaxRails);            
+            InitNtbWordArray(m_ntbCtrlSlaveRails, m_pnlCtlFltGrpRails, "CtrlSlaveRails", 11, 5, PMBus_Const.MaxCtrl);
+            InitReseqModeCombo(m_cmbOvFaultReseqMode, m_pnlOvFltMode, "OvFaultReseqMode", 12, 5, PMBus_Const.MaxRails);
+            InitReseqModeCombo(m_cmbUvFaultReseqMode, m_pnlUvFltMode, "UvFaultReseqMode", 12, 5, PMBus_Const.MaxRails);
+            InitReseqModeCombo(m_cmbOcFaultReseqMode, m_pnlOcFltMode, "OcFaultReseqMode", 12, 5, PMBus_Const.MaxRails);
+            InitReseqModeCombo(m_cmbTonFaultReseqMode, m_pnlTonFltMode, "TonFaultReseqMode", 12, 5, PMBus_Const.MaxRails);
+            InitReseqModeCombo(m_cmbCtrlFaultReseqMode, m_pnlCtrlFltMode, "CtrlFaultReseqMode", 12, 5, PMBus_Const.MaxCtrl);
 
-            InitLabelArray(m_lblReseqRailLabels, m_pnlReseq, "Rail", 1, 89, 13);
-            InitLabelArray(m_lblReseqCtrlLabels, m_pnlReseq, "CTL", 342, 89, 6);
-            InitCountNudArray(m_nudOvFaultReseqCnt, m_pnlOvReseqCnt, "OvFaultReseqCnt", 13, 5, 13);
-            InitCountNudArray(m_nudUvFaultReseqCnt, m_pnlUvReseqCnt, "UvFaultReseqCnt", 13, 5, 13);
-            InitCountNudArray(m_nudOcFaultReseqCnt, m_pnlOcReseqCnt, "OcFaultReseqCnt", 13, 5, 13);
-            InitCountNudArray(m_nudTonFaultReseqCnt, m_pnlTonReseqCnt, "TonFaultReseqCnt", 13, 5, 13);
-            InitCountNudArray(m_nudCtrlFaultReseqCnt, m_pnlCtrlReseqCnt, "CtrlFaultReseqCnt", 6, 5, 6);
+            InitLabelArray(m_lblReseqRailLabels, m_pnlReseq, "Rail", 1, 89, PMBus_Const.MaxRails);
+            InitLabelArray(m_lblReseqCtrlLabels, m_pnlReseq, "CTL", 342, 89, PMBus_Const.MaxCtrl);
+            InitCountNudArray(m_nudOvFaultReseqCnt, m_pnlOvReseqCnt, "OvFaultReseqCnt", 13, 5, PMBus_Const.MaxRails);
+            InitCountNudArray(m_nudUvFaultReseqCnt, m_pnlUvReseqCnt, "UvFaultReseqCnt", 13, 5, PMBus_Const.MaxRails);
+            InitCountNudArray(m_nudOcFaultReseqCnt, m_pnlOcReseqCnt, "OcFaultReseqCnt", 13, 5, PMBus_Const.MaxRails);
+            InitCountNudArray(m_nudTonFaultReseqCnt, m_pnlTonReseqCnt, "TonFaultReseqCnt", 13, 5, PMBus_Const.MaxRails);
+            InitCountNudArray(m_nudCtrlFaultReseqCnt, m_pnlCtrlReseqCnt, "CtrlFaultReseqCnt", 6, 5, PMBus_Const.MaxCtrl);
 
-            InitLabelArray(m_lblStatusLabels, m_pnlStatus, "Status",7, 48, 6);
-            InitNtbWordArray(m_ntbStatusRailMask, m_pnlStatus, "StatusRailMask", 67, 45, 6);
-            InitNtbWordArray(m_ntbStatusRailPolarity, m_pnlStatus, "StatusRailPolarity", 126, 45, 6);            
+            InitLabelArray(m_lblStatusLabels, m_pnlStatus, "Status",7, 48, PMBus_Const.MaxStatus);
+            InitNtbWordArray(m_ntbStatusRailMask, m_pnlStatus, "StatusRailMask", 67, 45, PMBus_Const.MaxStatus);
+            InitNtbWordArray(m_ntbStatusRailPolarity, m_pnlStatus, "StatusRailPolarity", 126, 45, PMBus_Const.MaxStatus);            
             
             m_btnGenInitCode.Visible = devMode;
             m_gbDevInfo.Visible = devMode;

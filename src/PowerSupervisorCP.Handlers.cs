@@ -510,7 +510,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutMode");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 // Masking with 31 keeps only the 5-bit exponent and drops the mode bits. Example:
                 // 0xF4 prints as 0x14.
@@ -522,7 +522,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutCommand");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrVoutCommand[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -532,7 +532,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutCalOffset");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrVoutCalOffset[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -542,7 +542,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutMarginHigh");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrVoutMarginHigh[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -552,7 +552,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutMarginLow");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrVoutMarginLow[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -562,7 +562,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutScaleMonitor");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrVoutScaleMonitor[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -572,7 +572,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrIoutCalGain");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrIoutCalGain[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -582,7 +582,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrIoutCalOffset");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrIoutCalOffset[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -592,7 +592,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutOvFaultLimit");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrVoutOvFaultLimit[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -602,7 +602,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutOvWarnLimit");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrVoutOvWarnLimit[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -612,7 +612,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutUvWarnLimit");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrVoutUvWarnLimit[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -622,7 +622,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutUvFaultLimit");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrVoutUvFaultLimit[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -632,7 +632,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrIoutOcFaultLimit");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrIoutOcFaultLimit[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -642,7 +642,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrIoutUcFaultLimit");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 // not used in fw
                 appendString = (0).ToString("X").PadLeft(4, '0');
@@ -653,7 +653,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrPowerGoodOn");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrPowerGoodOn[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -663,7 +663,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrTonDelay");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrTonDelay[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -673,7 +673,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrTonMaxFaultLimit");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrTonMaxFaultLimit[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -683,7 +683,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrToffDelay");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrToffDelay[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -693,7 +693,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrToffMaxWarnLimit");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrToffMaxWarnLimit[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -706,7 +706,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutScaleMonitorFault");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrVoutScaleMonitorFault[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -716,7 +716,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrTrimPwmPreRun");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrTrimPwmPreRun[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -727,7 +727,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrTrimPwmRun");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrTrimPwmRun[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -737,7 +737,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrMarginTrimCfg");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrMarginTrimCfg[i].ToString("X").PadLeft(2, '0');
                 strOut += "0x" + appendString + ",";
@@ -747,7 +747,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrSeqRailPrereq");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrSeqRailPrereq[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -757,7 +757,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrSeqCtrlPrereq");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrSeqCtrlPrereq[i].ToString("X").PadLeft(2, '0');
                 strOut += "0x" + appendString + ",";
@@ -768,7 +768,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrFaultSlaveRails");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrFaultSlaveRails[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -778,7 +778,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrCtrlSlaveRails");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrCtrlSlaveRails[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -788,7 +788,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrStatusRailMask");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrStatusRailMask[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -798,7 +798,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrStatusRailPolarity");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrStatusRailPolarity[i].ToString("X").PadLeft(4, '0');
                 strOut += "0x" + appendString + ",";
@@ -836,7 +836,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutOvFaultReseqCfg");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrVoutOvFaultReseqCfg[i].ToString("X").PadLeft(2, '0');
                 strOut += "0x" + appendString + ",";
@@ -846,7 +846,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrVoutUvFaultReseqCfg");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrVoutUvFaultReseqCfg[i].ToString("X").PadLeft(2, '0');
                 strOut += "0x" + appendString + ",";
@@ -856,7 +856,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrIoutOcFaultReseqCfg");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrIoutOcFaultReseqCfg[i].ToString("X").PadLeft(2, '0');
                 strOut += "0x" + appendString + ",";
@@ -866,7 +866,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrTonMaxFaultReseqCfg");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrTonMaxFaultReseqCfg[i].ToString("X").PadLeft(2, '0');
                 strOut += "0x" + appendString + ",";
@@ -876,7 +876,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrCtrlPinFaultReseqCfg");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrCtrlPinFaultReseqCfg[i].ToString("X").PadLeft(2, '0');
                 strOut += "0x" + appendString + ",";
@@ -886,7 +886,7 @@ namespace PowerControlPanel
 
             this.TextOut("    // pbrOperationDefault");
             strOut = "    {";
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < PMBus_Const.MaxRails; i++)
             {
                 appendString = PMBus_regs.pbrOperationDefault[i].ToString("X").PadLeft(2, '0');
                 strOut += "0x" + appendString + ",";

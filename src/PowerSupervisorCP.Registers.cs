@@ -643,7 +643,7 @@ namespace PowerControlPanel
             }
 
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < PMBus_Const.MaxCtrl; i++)
             {
                 m_ntbCtrlSlaveRails[i].BackColor = DefaultColor;
                 m_cmbCtrlFaultReseqMode[i].BackColor = DefaultColor;
@@ -651,7 +651,7 @@ namespace PowerControlPanel
 
             }
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < PMBus_Const.MaxStatus; i++)
             {
                 m_ntbStatusRailMask[i].BackColor = DefaultColor;
                 m_ntbStatusRailPolarity[i].BackColor = DefaultColor;

@@ -202,7 +202,7 @@ namespace PowerControlPanel {
             // entries. Slots at or past railCount are hidden, so lowering the count hides widgets
             // left over from a larger one. A railCount of 0 hides every rail widget, and any value
             // above 12 shows all 13.
-            for (int index = 0; index < 13; index++)
+            for (int index = 0; index < PMBus_Const.MaxRails; index++)
             {
                 if (index < railCount)
                     showCtrl = true;
@@ -272,7 +272,7 @@ namespace PowerControlPanel {
 
             // Six status-line slots, so these arrays need at least 6 entries. A statusCount above
             // 6 still shows only six.
-            for (int index = 0; index < 6; index++)
+            for (int index = 0; index < PMBus_Const.MaxStatus; index++)
             {
                 if (index < statusCount)
                     showCtrl = true;
@@ -285,7 +285,7 @@ namespace PowerControlPanel {
             
             // Six control-line slots, so these arrays need at least 6 entries. A ctrlCount above 6
             // still shows only six.
-            for (int index = 0; index < 6; index++)
+            for (int index = 0; index < PMBus_Const.MaxCtrl; index++)
             {
                 if (index < ctrlCount)
                     showCtrl = true;
