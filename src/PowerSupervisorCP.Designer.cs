@@ -245,7 +245,7 @@ namespace PowerControlPanel
             m_txtOutput = new TextBox();
             m_btnDisconnect = new Button();
             m_btnConnect = new Button();
-            m_btnUndo2 = new Button();
+            m_btnUndo = new Button();
             m_btnStop = new Button();
             m_btnStart = new Button();
             m_btnReseq = new Button();
@@ -2794,15 +2794,15 @@ namespace PowerControlPanel
             m_btnConnect.UseVisualStyleBackColor = true;
             m_btnConnect.Click += new System.EventHandler(m_btnConnect_Click);
             // 
-            // m_btnUndo2
+            // m_btnUndo
             // 
-            m_btnUndo2.Location = new Point(573, 62);
-            m_btnUndo2.Name = "m_btnUndo2";
-            m_btnUndo2.Size = new Size(96, 23);
-            m_btnUndo2.TabIndex = 71;
-            m_btnUndo2.Text = "Undo Changes";
-            m_btnUndo2.UseVisualStyleBackColor = true;
-            m_btnUndo2.Click += new System.EventHandler(m_btnUndo_Click);
+            m_btnUndo.Location = new Point(573, 62);
+            m_btnUndo.Name = "m_btnUndo";
+            m_btnUndo.Size = new Size(96, 23);
+            m_btnUndo.TabIndex = 71;
+            m_btnUndo.Text = "Undo Changes";
+            m_btnUndo.UseVisualStyleBackColor = true;
+            m_btnUndo.Click += new System.EventHandler(m_btnUndo_Click);
             // 
             // m_btnStop
             // 
@@ -2874,7 +2874,7 @@ namespace PowerControlPanel
             m_pnlButtons.Controls.Add(m_btnWriteToFlash);
             m_pnlButtons.Controls.Add(m_btnDisconnect);
             m_pnlButtons.Controls.Add(m_btnConnect);
-            m_pnlButtons.Controls.Add(m_btnUndo2);
+            m_pnlButtons.Controls.Add(m_btnUndo);
             m_pnlButtons.Location = new Point(5, 512);
             m_pnlButtons.Name = "m_pnlButtons";
             m_pnlButtons.Size = new Size(675, 171);

@@ -2,7 +2,6 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using PowerControlPanel;
 
 
 namespace PowerControlPanel
@@ -105,8 +104,8 @@ namespace PowerControlPanel
 
         private void m_btnConnect_Click(object sender, System.EventArgs e)
         {
-            int rev = OpenPort();
-            if (!SUCCEEDED(rev))
+            int hr = OpenPort();
+            if (!SUCCEEDED(hr))
             {
                 TextOut("OpenPort Failed");
             }
@@ -118,14 +117,14 @@ namespace PowerControlPanel
                 string sErrMsg;
                 // The interface has to be set to I2C after the port opens and before the I2C speed
                 // is set. "Connected" is shown only when all three steps succeed.
-                rev = pp.SetProtocol(PP_ComLib_Wrapper.enumInterfaces.I2C, out sErrMsg);
-                if (!SUCCEEDED(rev))
+                hr = pp.SetProtocol(PP_ComLib_Wrapper.enumInterfaces.I2C, out sErrMsg);
+                if (!SUCCEEDED(hr))
                     TextOut("SetProtocol Failed " + sErrMsg);
                 else
                 {
                     // Set the bitrate
-                    rev = pp.I2C_SetSpeed(PP_ComLib_Wrapper.enumI2Cspeed.CLK_100K, out sErrMsg);
-                    if (!SUCCEEDED(rev))
+                    hr = pp.I2C_SetSpeed(PP_ComLib_Wrapper.enumI2Cspeed.CLK_100K, out sErrMsg);
+                    if (!SUCCEEDED(hr))
                         TextOut("SetSpeed Failed " + sErrMsg);
                     else
                         m_lblConnect.Text = "Connected";
@@ -155,8 +154,8 @@ namespace PowerControlPanel
                     TextOut("No MiniProg is installed on your PC");
             }
             string[] portlist;
-            int revertVal = pp.GetPorts(out portlist, out m_sLastError);
-            if (!SUCCEEDED(revertVal))
+            int hr = pp.GetPorts(out portlist, out m_sLastError);
+            if (!SUCCEEDED(hr))
             {
                 TextOut("No Bridge Devices Attached");
             }
@@ -229,7 +228,7 @@ namespace PowerControlPanel
                     PMBusReadByte(PMBus_Const.PMBUS_CMD_SEQUENCER_STATUS, ref byteData, out s);
                     try
                     {
-                        this.toolTip.SetToolTip(m_lblMonitorRailLabels[i], SequencerStateString[(int)byteData]);
+                        this.toolTip.SetToolTip(m_lblMonitorRailLabels[i], SequencerStateString[byteData]);
                     }
                     catch
                     {
@@ -339,7 +338,7 @@ namespace PowerControlPanel
                 {
                     // The edited GUI copy is saved rather than the baseline, so pending edits go into
                     // the file even if they were never written to the device.
-                    PMBus_Regs.PMBus_Regs_Serializer.Serialize(save_filestream, (PMBus_Regs)PMBus_regs_GUI);
+                    PMBus_Regs.PMBus_Regs_Serializer.Serialize(save_filestream, PMBus_regs_GUI);
                 }
             }
         }

@@ -80,7 +80,7 @@ namespace PowerControlPanel
 			//set up buffer for read
 			byte[] WriteBuffer = new byte[4+len];
 
-			byte[] ReadData_ = null;
+			byte[] ReadBuffer = null;
 			int hr = 0;
 
 			// Allocated before any early return, so callers that index rd[0] after a failed read
@@ -105,24 +105,24 @@ namespace PowerControlPanel
 			WriteBuffer[2+len+1] = 1;
 
 			//transact and replace read buffer
-			hr = pp.USB2IIC_DataTransfer(WriteBuffer, ref ReadData_, ref strError);
+			hr = pp.USB2IIC_DataTransfer(WriteBuffer, ref ReadBuffer, ref strError);
 
 			if(!SUCCEEDED(hr)) {
 				return -1;
 			}
 			// The reply carries 5 + len bytes; [0] and [3] are address acknowledgements, [1] the
 			// command acknowledgement, and the payload starts at [4].
-			if(ReadData_.Length != 5 + len)
+			if(ReadBuffer.Length != 5 + len)
 			{
 				strError = "Length Error";
 				return -1;
 			}
-			if(ReadData_[0] != 1 || ReadData_[3] != 1)
+			if(ReadBuffer[0] != 1 || ReadBuffer[3] != 1)
 			{
 				strError = "I2C Addr NAK";
 				return -1;
 			}
-			if(ReadData_[1] != 1)
+			if(ReadBuffer[1] != 1)
 			{
 				strError = "PMBus Command NAK";
 				return -1;
@@ -132,7 +132,7 @@ namespace PowerControlPanel
 			//return only the payload of the transaction
 			for (byte i = 0; i < len; i++)
 			{
-				readData[i] = ReadData_[4 + i];
+				readData[i] = ReadBuffer[4 + i];
 			}
 			return hr;
 
@@ -145,25 +145,21 @@ namespace PowerControlPanel
 
 		private int PMBusSendByte(byte PMBusCommand, out string strError)
 		{
-			byte[] z = null;
-			int hr = PMBusWrite(PMBusCommand, z, 0, TransType.ByteWord, out strError);
-			return hr;
+			return PMBusWrite(PMBusCommand, null, 0, TransType.ByteWord, out strError);
 		}
 
 		private int PMBusWriteByte(byte PMBusCommand, byte writeValue, out string strError)
 		{
-			byte[] z = new byte[1];
-			z[0] = writeValue;
-			int hr = PMBusWrite(PMBusCommand, z, 1, TransType.ByteWord, out strError);
-			return hr;
+			byte[] data = new byte[1];
+			data[0] = writeValue;
+			return PMBusWrite(PMBusCommand, data, 1, TransType.ByteWord, out strError);
 		}
 		private int PMBusWriteWord(byte PMBusCommand, UInt16 writeValue, out string strError)
 		{
-			byte[] z = new byte[2];
-			z[0] = (byte)(writeValue);
-			z[1] = (byte)(writeValue >> 8);
-			int hr = PMBusWrite(PMBusCommand, z, 2, TransType.ByteWord, out strError);
-			return hr;
+			byte[] data = new byte[2];
+			data[0] = (byte)writeValue;
+			data[1] = (byte)(writeValue >> 8);
+			return PMBusWrite(PMBusCommand, data, 2, TransType.ByteWord, out strError);
 		}
 		private int PMBusReadByte(byte PMBusCommand, ref byte readValue, out string strError)
 		{
@@ -198,7 +194,7 @@ namespace PowerControlPanel
 			int hr = PMBusRead(PMBusCommand, out rd, 2, out strError);
 			// Little-endian: {0x34, 0x12} gives 0x1234. PMBusWriteWord sends its bytes in the same
 			// order.
-			readValue = (UInt16)(rd[0] | (UInt16)(rd[1]<<8));
+			readValue = (UInt16)(rd[0] | (rd[1]<<8));
 			return hr;
 		}
 			
@@ -218,15 +214,14 @@ namespace PowerControlPanel
 			if(!SUCCEEDED(hr))
 				return hr;
 
-			string[] sArray = (string[]) ports;
-			if(!(sArray.Length > 0))
+			if(!(ports.Length > 0))
 			{
 				m_sLastError = "Connect any Programmer to PC";
 				return -1;
 			}
 			// bridgeIndex must be below the number of ports found; an empty list is rejected
 			// above.
-			portName = (string) sArray[bridgeIndex];
+			portName = ports[bridgeIndex];
 		
 			//do open
 			hr = pp.OpenPort(portName, out m_sLastError);
@@ -243,15 +238,13 @@ namespace PowerControlPanel
 	public static string ByteArrayToString(byte[] input)
 	{
 		System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
-		string output = encoding.GetString(input);
-		return output;
+		return encoding.GetString(input);
 	}
 	#region Linear Conversions
 	private unsafe UInt16 FloatToLinear11(Single floatvar)
 	{
 		UInt16 Mantissa;
 		sbyte Exponent;
-		byte Exponent_tmp;
 		UInt16 ReturnVal16;
 		// Reads the float's IEEE 754 bits directly, which is why the method is unsafe; the zero
 		// check matches only the +0.0 pattern.
@@ -294,9 +287,8 @@ namespace PowerControlPanel
 		}
 
 		//constuct return value
-		Exponent_tmp = (byte)Exponent;
 		// The exponent goes to bits 11..15 as two's complement, e.g. -9 gives 0xB800.
-		ReturnVal16 = (UInt16)((Exponent_tmp << 11) & (UInt16)0xF800);
+		ReturnVal16 = (UInt16)(((byte)Exponent << 11) & 0xF800);
 		ReturnVal16 += (UInt16)(Mantissa & 0x07FF);
 
 		return ReturnVal16;
@@ -313,23 +305,23 @@ namespace PowerControlPanel
 		// Bit 15 (exponent sign) chooses divide or multiply, and bit 10 is the sign of the 11-bit
 		// two's-complement mantissa, whose magnitude is taken here. For 0xBA00: exponent field 7,
 		// (7 ^ 0xF) + 1 = 9, mantissa 512, so 512 / 2^9 = 1.0; 0xBE00 gives -512 / 2^9 = -1.0.
-		Sign = ((linear11 & 0x8000) != 0)?(byte)1:(byte)0;
+		ExpSign = ((linear11 & 0x8000) != 0)?(byte)1:(byte)0;
 		Exponent = (UInt16)((linear11 & 0x7800) >> 11);
-		ExpSign =  ((linear11 & 0x0400) !=0 )?(byte)1:(byte)0;;
-		Mantissa = (UInt16)((ExpSign != 0) ? 0x800 - (linear11 & 0x07FF) : linear11 & 0x03FF);
+		Sign =  ((linear11 & 0x0400) !=0 )?(byte)1:(byte)0;
+		Mantissa = (UInt16)((Sign != 0) ? 0x800 - (linear11 & 0x07FF) : linear11 & 0x03FF);
 				
 		ReturnValue = Mantissa;
-		if (Sign != 0) 
+		if (ExpSign != 0) 
 		{
 			Exponent = (UInt16)((Exponent ^ 0xF ) + 1);
-			ReturnValue /= (int)(1 << Exponent);
+			ReturnValue /= (1 << Exponent);
 		} 
 		else 
 		{
-			ReturnValue *= (int)(1 << Exponent);
+			ReturnValue *= (1 << Exponent);
 		}
 				
-		if (ExpSign != 0) 
+		if (Sign != 0) 
 		{
 			ReturnValue = -ReturnValue;
 		}
@@ -396,7 +388,7 @@ namespace PowerControlPanel
 		UInt16 Mantissa;
 				
 		//Sign is not needed for 16 bit - always positive
-		byte ExpSign =  ((inExponent & 0x10) !=0 )?(byte)1:(byte)0;;
+		byte ExpSign =  ((inExponent & 0x10) !=0 )?(byte)1:(byte)0;
 		Exponent = (UInt16)(inExponent & 0x0F);
 		Mantissa = linear16;
 
@@ -404,11 +396,11 @@ namespace PowerControlPanel
 		if (ExpSign != 0) 
 		{
 			Exponent = (UInt16)((Exponent ^ 0xF ) + 1);//absolute value and reverse the bits, then same as positive exponent
-			ReturnValue /= (int)(1 << Exponent);
+			ReturnValue /= (1 << Exponent);
 		} 
 		else 
 		{
-			ReturnValue *= (int)(1 << Exponent);
+			ReturnValue *= (1 << Exponent);
 		}
 				
 		return ReturnValue;
@@ -470,17 +462,16 @@ namespace PowerControlPanel
 
 
 	#endregion
-	#region Tab contol handlers
+	#region Tab control handlers
 
 	private void m_nudVOUTParam_ValueChanged(object sender, System.EventArgs e)
 	{
 		NumericUpDown nud = (NumericUpDown)sender; 
-		string Name = nud.Name;
 		int item = (int)nud.Tag;
 		// Checked before any register update, so filling the controls while the flag is set
 		// neither stages values nor recolours them.
 		if (IgnoreGUIUpdates) return;
-		switch (Name)
+		switch (nud.Name)
 		{
 			case "UVFault":
 				// The staged value is encoded with the rail's Vout_Exp, and the highlight compares
@@ -570,10 +561,9 @@ namespace PowerControlPanel
 	private void m_nudConfigAdvParam_ValueChanged(object sender, System.EventArgs e)
 	{
 		NumericUpDown nud = (NumericUpDown)sender; 
-		string Name = nud.Name;
 		int item = (int)nud.Tag;
 		if (IgnoreGUIUpdates) return;
-		switch (Name)
+		switch (nud.Name)
 		{
 			case "ScaleMonitor":
 				PMBus_regs_GUI.pbrVoutScaleMonitor[item] = FloatToLinear11((float)nud.Value);
@@ -633,56 +623,56 @@ namespace PowerControlPanel
 		int item = (int)cb.Tag;
 		// The mode occupies bit 5 only, and the mask below clears just that bit, so only indexes 0
 		// and 1 fit. The count bits 0..4 are kept.
-		int Data = cb.SelectedIndex<<5;
+		int modeBit = cb.SelectedIndex<<5;
 		if (IgnoreGUIUpdates) return;
-		int variable;
+		int reseqCfg;
 		switch (cb.Name)
 		{
 			case "OvFaultReseqMode":
-				variable = PMBus_regs_GUI.pbrVoutOvFaultReseqCfg[item];
-				variable &= ~0x20;
-				variable |= Data;
-				PMBus_regs_GUI.pbrVoutOvFaultReseqCfg[item] = (byte)variable;
+				reseqCfg = PMBus_regs_GUI.pbrVoutOvFaultReseqCfg[item];
+				reseqCfg &= ~0x20;
+				reseqCfg |= modeBit;
+				PMBus_regs_GUI.pbrVoutOvFaultReseqCfg[item] = (byte)reseqCfg;
 				if (PMBus_regs_GUI.pbrVoutOvFaultReseqCfg[item] != PMBus_regs.pbrVoutOvFaultReseqCfg[item])
 					cb.BackColor = ChangeColor;
 				else
 					cb.BackColor = DefaultColor;
 				break;
 			case "UvFaultReseqMode":
-				variable = PMBus_regs_GUI.pbrVoutUvFaultReseqCfg[item];
-				variable &= ~0x20;
-				variable |= Data;
-				PMBus_regs_GUI.pbrVoutUvFaultReseqCfg[item] = (byte)variable;
+				reseqCfg = PMBus_regs_GUI.pbrVoutUvFaultReseqCfg[item];
+				reseqCfg &= ~0x20;
+				reseqCfg |= modeBit;
+				PMBus_regs_GUI.pbrVoutUvFaultReseqCfg[item] = (byte)reseqCfg;
 				if (PMBus_regs_GUI.pbrVoutUvFaultReseqCfg[item] != PMBus_regs.pbrVoutUvFaultReseqCfg[item])
 					cb.BackColor = ChangeColor;
 				else
 					cb.BackColor = DefaultColor;
 				break;
 			case "OcFaultReseqMode":
-				variable = PMBus_regs_GUI.pbrIoutOcFaultReseqCfg[item];
-				variable &= ~0x20;
-				variable |= Data;
-				PMBus_regs_GUI.pbrIoutOcFaultReseqCfg[item] = (byte)variable;
+				reseqCfg = PMBus_regs_GUI.pbrIoutOcFaultReseqCfg[item];
+				reseqCfg &= ~0x20;
+				reseqCfg |= modeBit;
+				PMBus_regs_GUI.pbrIoutOcFaultReseqCfg[item] = (byte)reseqCfg;
 				if (PMBus_regs_GUI.pbrIoutOcFaultReseqCfg[item] != PMBus_regs.pbrIoutOcFaultReseqCfg[item])
 					cb.BackColor = ChangeColor;
 				else
 					cb.BackColor = DefaultColor;
 				break;
 			case "TonFaultReseqMode":
-				variable = PMBus_regs_GUI.pbrTonMaxFaultReseqCfg[item];
-				variable &= ~0x20;
-				variable |= Data;
-				PMBus_regs_GUI.pbrTonMaxFaultReseqCfg[item] = (byte)variable;
+				reseqCfg = PMBus_regs_GUI.pbrTonMaxFaultReseqCfg[item];
+				reseqCfg &= ~0x20;
+				reseqCfg |= modeBit;
+				PMBus_regs_GUI.pbrTonMaxFaultReseqCfg[item] = (byte)reseqCfg;
 				if (PMBus_regs_GUI.pbrTonMaxFaultReseqCfg[item] != PMBus_regs.pbrTonMaxFaultReseqCfg[item])
 					cb.BackColor = ChangeColor;
 				else
 					cb.BackColor = DefaultColor;
 				break;
 			case "CtrlFaultReseqMode":
-				variable = PMBus_regs_GUI.pbrCtrlPinFaultReseqCfg[item];
-				variable &= ~0x20;
-				variable |= Data;
-				PMBus_regs_GUI.pbrCtrlPinFaultReseqCfg[item] = (byte)variable;
+				reseqCfg = PMBus_regs_GUI.pbrCtrlPinFaultReseqCfg[item];
+				reseqCfg &= ~0x20;
+				reseqCfg |= modeBit;
+				PMBus_regs_GUI.pbrCtrlPinFaultReseqCfg[item] = (byte)reseqCfg;
 				if (PMBus_regs_GUI.pbrCtrlPinFaultReseqCfg[item] != PMBus_regs.pbrCtrlPinFaultReseqCfg[item])
 					cb.BackColor = ChangeColor;
 				else
@@ -694,59 +684,59 @@ namespace PowerControlPanel
 	{
 		NumericUpDown nud = (NumericUpDown)sender; 
 		int item = (int)nud.Tag;
-		int Data = (int)nud.Value;
+		int count = (int)nud.Value;
 		if (IgnoreGUIUpdates) return;
-		int variable;
+		int reseqCfg;
 		
 		switch (nud.Name)
 		{
 			case "OvFaultReseqCnt":
-				variable = PMBus_regs_GUI.pbrVoutOvFaultReseqCfg[item];
+				reseqCfg = PMBus_regs_GUI.pbrVoutOvFaultReseqCfg[item];
 				// The count occupies bits 0..4 (0..31) and shares the byte with the mode bit set
 				// by ReseqMode_SelectedIndexChanged; a value above 31 would spill into bit 5.
-				variable &= ~0x1F;
-				variable |= Data;
-				PMBus_regs_GUI.pbrVoutOvFaultReseqCfg[item] = (byte)variable;
+				reseqCfg &= ~0x1F;
+				reseqCfg |= count;
+				PMBus_regs_GUI.pbrVoutOvFaultReseqCfg[item] = (byte)reseqCfg;
 				if (PMBus_regs_GUI.pbrVoutOvFaultReseqCfg[item] != PMBus_regs.pbrVoutOvFaultReseqCfg[item])
 					nud.BackColor = ChangeColor;
 				else
 					nud.BackColor = DefaultColor;
 				break;
 			case "UvFaultReseqCnt":
-				variable = PMBus_regs_GUI.pbrVoutUvFaultReseqCfg[item];
-				variable &= ~0x1F;
-				variable |= Data;
-				PMBus_regs_GUI.pbrVoutUvFaultReseqCfg[item] = (byte)variable;
+				reseqCfg = PMBus_regs_GUI.pbrVoutUvFaultReseqCfg[item];
+				reseqCfg &= ~0x1F;
+				reseqCfg |= count;
+				PMBus_regs_GUI.pbrVoutUvFaultReseqCfg[item] = (byte)reseqCfg;
 				if (PMBus_regs_GUI.pbrVoutUvFaultReseqCfg[item] != PMBus_regs.pbrVoutUvFaultReseqCfg[item])
 					nud.BackColor = ChangeColor;
 				else
 					nud.BackColor = DefaultColor;
 				break;
 			case "OcFaultReseqCnt":
-				variable = PMBus_regs_GUI.pbrIoutOcFaultReseqCfg[item];
-				variable &= ~0x1F;
-				variable |= Data;
-				PMBus_regs_GUI.pbrIoutOcFaultReseqCfg[item] = (byte)variable;
+				reseqCfg = PMBus_regs_GUI.pbrIoutOcFaultReseqCfg[item];
+				reseqCfg &= ~0x1F;
+				reseqCfg |= count;
+				PMBus_regs_GUI.pbrIoutOcFaultReseqCfg[item] = (byte)reseqCfg;
 				if (PMBus_regs_GUI.pbrIoutOcFaultReseqCfg[item] != PMBus_regs.pbrIoutOcFaultReseqCfg[item])
 					nud.BackColor = ChangeColor;
 				else
 					nud.BackColor = DefaultColor;
 				break;
 			case "TonFaultReseqCnt":
-				variable = PMBus_regs_GUI.pbrTonMaxFaultReseqCfg[item];
-				variable &= ~0x1F;
-				variable |= Data;
-				PMBus_regs_GUI.pbrTonMaxFaultReseqCfg[item] = (byte)variable;
+				reseqCfg = PMBus_regs_GUI.pbrTonMaxFaultReseqCfg[item];
+				reseqCfg &= ~0x1F;
+				reseqCfg |= count;
+				PMBus_regs_GUI.pbrTonMaxFaultReseqCfg[item] = (byte)reseqCfg;
 				if (PMBus_regs_GUI.pbrTonMaxFaultReseqCfg[item] != PMBus_regs.pbrTonMaxFaultReseqCfg[item])
 					nud.BackColor = ChangeColor;
 				else
 					nud.BackColor = DefaultColor;
 				break;
 			case "CtrlFaultReseqCnt":
-				variable = PMBus_regs_GUI.pbrCtrlPinFaultReseqCfg[item];
-				variable &= ~0x1F;
-				variable |= Data;
-				PMBus_regs_GUI.pbrCtrlPinFaultReseqCfg[item] = (byte)variable;
+				reseqCfg = PMBus_regs_GUI.pbrCtrlPinFaultReseqCfg[item];
+				reseqCfg &= ~0x1F;
+				reseqCfg |= count;
+				PMBus_regs_GUI.pbrCtrlPinFaultReseqCfg[item] = (byte)reseqCfg;
 				if (PMBus_regs_GUI.pbrCtrlPinFaultReseqCfg[item] != PMBus_regs.pbrCtrlPinFaultReseqCfg[item])
 					nud.BackColor = ChangeColor;
 				else

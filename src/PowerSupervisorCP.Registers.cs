@@ -295,15 +295,15 @@ namespace PowerControlPanel
                     m_nudIoutCalOffset[i].Value = (decimal)Linear11ToFloat(PMBus_regs_GUI.pbrIoutCalOffset[i]);
 
 
-                    m_nudOVFault[i].Value = (decimal)Linear16ToFloat(PMBus_regs_GUI.pbrVoutOvFaultLimit[i], Vout_Exp[i]); ;
-                    m_nudOVWarn[i].Value = (decimal)Linear16ToFloat(PMBus_regs_GUI.pbrVoutOvWarnLimit[i], Vout_Exp[i]); ;
-                    m_nudUVWarn[i].Value = (decimal)Linear16ToFloat(PMBus_regs_GUI.pbrVoutUvWarnLimit[i], Vout_Exp[i]); ;
-                    m_nudUVFault[i].Value = (decimal)Linear16ToFloat(PMBus_regs_GUI.pbrVoutUvFaultLimit[i], Vout_Exp[i]); ;
+                    m_nudOVFault[i].Value = (decimal)Linear16ToFloat(PMBus_regs_GUI.pbrVoutOvFaultLimit[i], Vout_Exp[i]);
+                    m_nudOVWarn[i].Value = (decimal)Linear16ToFloat(PMBus_regs_GUI.pbrVoutOvWarnLimit[i], Vout_Exp[i]);
+                    m_nudUVWarn[i].Value = (decimal)Linear16ToFloat(PMBus_regs_GUI.pbrVoutUvWarnLimit[i], Vout_Exp[i]);
+                    m_nudUVFault[i].Value = (decimal)Linear16ToFloat(PMBus_regs_GUI.pbrVoutUvFaultLimit[i], Vout_Exp[i]);
                     m_nudOCFault[i].Value = (decimal)Linear11ToFloat(PMBus_regs_GUI.pbrIoutOcFaultLimit[i]);
                     // The cal offset is shown as a raw signed count, with no Linear scaling.
-                    m_nudVoutCalOffset[i].Value = (decimal)PMBus_regs_GUI.pbrVoutCalOffset[i];
+                    m_nudVoutCalOffset[i].Value = PMBus_regs_GUI.pbrVoutCalOffset[i];
 
-                    m_nudPowerGoodOn[i].Value = (decimal)Linear16ToFloat(PMBus_regs_GUI.pbrPowerGoodOn[i], Vout_Exp[i]); ;
+                    m_nudPowerGoodOn[i].Value = (decimal)Linear16ToFloat(PMBus_regs_GUI.pbrPowerGoodOn[i], Vout_Exp[i]);
                     m_nudTonDelay[i].Value = (decimal)Linear11ToFloat(PMBus_regs_GUI.pbrTonDelay[i]);
                     m_nudTonMaxFaultLimit[i].Value = (decimal)Linear11ToFloat(PMBus_regs_GUI.pbrTonMaxFaultLimit[i]);
                     m_ntbSeqRailPrereq[i].Text = PMBus_regs_GUI.pbrSeqRailPrereq[i].ToString("X4");
@@ -357,7 +357,7 @@ namespace PowerControlPanel
                 }
 
                 m_ntbOnOffConfig.Text = PMBus_regs_GUI.pbrOnOffConfig.ToString("X2");
-                m_nudGlitchFilter.Value = (decimal)PMBus_regs_GUI.pbrGlitchFilter;
+                m_nudGlitchFilter.Value = PMBus_regs_GUI.pbrGlitchFilter;
                 m_ntbDbgMux.Text = PMBus_regs_GUI.pbrCyDebugReg.ToString("X2");
                 m_nudTreseqDelay.Value = (decimal)Linear11ToFloat(PMBus_regs_GUI.pbrTreseqDelay);
                 m_nudTsysStable.Value = (decimal)Linear11ToFloat(PMBus_regs_GUI.pbrTsysStable);

@@ -101,7 +101,7 @@ namespace PowerControlPanel {
 		private Button m_btnWriteToFlash;
 		private Button m_btnDisconnect;
 		private Button m_btnConnect;
-		private Button m_btnUndo2;
+		private Button m_btnUndo;
 		private Button m_btnStop;
 		private Button m_btnStart;
 		private Button m_btnReseq;

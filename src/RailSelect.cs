@@ -91,7 +91,7 @@ namespace PowerControlPanel
             this.m_pnlDevMode.Name = "m_pnlDevMode";
             this.m_pnlDevMode.Size = new System.Drawing.Size(65, 48);
             this.m_pnlDevMode.TabIndex = 4;
-            this.m_pnlDevMode.DoubleClick += new System.EventHandler(this.panel1_DoubleClick);
+            this.m_pnlDevMode.DoubleClick += new System.EventHandler(this.m_pnlDevMode_DoubleClick);
             // 
             // RailSelect
             // 
@@ -150,7 +150,7 @@ namespace PowerControlPanel
             }
         }
 
-        private void panel1_DoubleClick(object sender, EventArgs e)
+        private void m_pnlDevMode_DoubleClick(object sender, EventArgs e)
         {
             if (theParent.devMode)
             {

@@ -328,7 +328,7 @@ namespace PowerControlPanel.Tests
             Assert.False(paste.Handled);
             Assert.True(other.Handled);
 
-            Click("m_btnUndo2");
+            Click("m_btnUndo");
             Assert.All(fields, f => Assert.NotEqual(ChangeColor, f.BackColor));
             Assert.Equal(0m, Field<NumericUpDown>("m_nudVNom", 0).Value);
             Assert.Equal("00", Get<NumericTextBox>("m_ntbDbgMux").Text);
