@@ -486,7 +486,6 @@ namespace PowerControlPanel
         /// </summary>
         public string Generate_PMBus_Regs_Firmware_Data_Structure()
         {
-            string res = "";
             this.TextOut("{");
             this.TextOut("    // pbrFlashTag");
             string strOut, appendString;
@@ -919,7 +918,7 @@ namespace PowerControlPanel
             this.TextOut(strOut);
 
             this.TextOut("};");
-            return res;
+            return "";
             
         }
 
